@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
+using SdkApi.ToolsNS;
 
 using Zebra.Sdk.Printer.Discovery;
 using Zebra.Sdk.Comm;

@@ -1,4 +1,3 @@
-using LinkOS.Print.Setup.Wrapper.Misc;
 
 namespace ConnectorConfig
 {

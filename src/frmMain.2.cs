@@ -3,7 +3,6 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Zebra.Sdk.Comm;
-using Zebra.Sdk.Settings;
 namespace ConnectorConfig
 {
 	public partial class frmMain : Form

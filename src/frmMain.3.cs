@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using Zebra.Sdk.Printer.Discovery;
 using Zebra.Sdk.Comm;
 using Zebra.Sdk.Printer;
+using SdkApi.ToolsNS;
 
 namespace ConnectorConfig
 {

@@ -6,8 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Zebra.Sdk.Comm;
 using Zebra.Sdk.Printer;
+using SdkApi.ToolsNS;
 using Zebra.Sdk.Printer.Discovery;
-using Zebra.Sdk.Settings;
 
 namespace ConnectorConfig
 {

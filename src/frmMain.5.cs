@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Text;
+using SdkApi.ToolsNS;
 
 #endregion Using Directives
 namespace ConnectorConfig

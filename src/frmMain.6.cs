@@ -7,7 +7,6 @@ using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using Zebra.Sdk.Comm;
-using Zebra.Sdk.Device;
 using Zebra.Sdk.Printer;
 using Zebra.Sdk.Printer.Discovery;
 

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Text;
+using SdkApi.ToolsNS;
 using System.Windows.Forms;
 using SetupApiWrapper;
 
