@@ -24,7 +24,9 @@ namespace ConnectorConfig
                 // DoEvents lets the transmit box repaint on the UI thread before the asynchronous
                 // send starts.
                 System.Windows.Forms.Application.DoEvents();
-                SendCommandToPrinterAsync(Command, printerID, portNo);
+                if (IsUsbConn())
+                    SendCommandToUsbPrinterAsync(printerID, Command);
+                else SendCommandToPrinterAsync(Command, printerID, portNo);
             }
             catch (Exception ex)
             {
