@@ -67,6 +67,7 @@ namespace ConnectorConfig
         // These command will ensure the printer gets a permanent IP address/netmask/gateway assigned
         private const string SET_WIRED_TO_PERMANENT = "! U1 setvar \"internal_wired.ip.protocol\" \"permanent\"\r\n";
         private const string SET_WIRED_TO_PERMANENT_JSON = "{}{\"internal_wired.ip.protocol\" : \"permanent\"}";
+        private const string SET_WIRED_TO_DHCP = "! U1 setvar \"internal_wired.ip.protocol\" \"dhcp\"\r\n";
         private const string SET_WIRED_TO_DHCP_JSON = "{}{\"internal_wired.ip.protocol\" : \"dhcp\"}";
         private const string SET_WIRED_TO_ALL = "! U1 setvar \"internal_wired.ip.protocol\" \"all\"\r\n";
         private const string SET_WIRED_TO_ALL_JSON = "{}{\"internal_wired.ip.protocol\" : \"all\"}";
@@ -188,6 +189,15 @@ namespace ConnectorConfig
         private const string ALLCV_COMMAND = "! U1 getvar \"allcv\"\r\n";
         private const string ALLCONFIG_COMMAND = "{}{\"allconfig\":null}";
         private const string ALLVALUES_COMMAND = "{}{\"allvalues\":null}";
+        /// <summary>
+        /// Set/Get/Do for any setting: string.Format fills {0} with the setting name and {1} with the
+        /// value. Do has no JSON form.
+        /// </summary>
+        private const string SGD_GETVAR_COMMAND = "! U1 getvar \"{0}\"\r\n";
+        private const string SGD_GETVAR_COMMAND_JSON = "{{}}{{\"{0}\" : null}}";
+        private const string SGD_SETVAR_COMMAND = "! U1 setvar \"{0}\" \"{1}\"\r\n";
+        private const string SGD_SETVAR_COMMAND_JSON = "{{}}{{\"{0}\" : \"{1}\"}}";
+        private const string SGD_DO_COMMAND = "! U1 do \"{0}\" \"{1}\"\r\n";
         private const string GET_PRINTER_VENDOR_ID = "! U1 getvar \"ip.dhcp.vendor_class_id\"\r\n";
 
         private const string GET_ALL_BLUETOOTH_SETTINGS = "! U1 getvar \"bluetooth\"\r\n";
@@ -780,6 +790,10 @@ namespace ConnectorConfig
                                                         + "^XA^JUF^XZ\r\n" + "^XA^JUS^XZ\r\n";
 
         private const string SAVE_PRINTER_SETTINGS = "^XA^JUS^XZ\r\n";
+        /// <summary>
+        /// Opening of the ZPL password command; the caller appends the four digits and "^XZ".
+        /// </summary>
+        private const string SET_PRINTER_PASSWORD = "^XA^KP";
         private const string GET_CONFIGURATION_LABEL = "^XA^HH^XZ";
         /// <summary>
         /// A bare tilde command with no ^XA/^XZ wrapper or CRLF.
@@ -968,6 +982,16 @@ namespace ConnectorConfig
 
         public static string SendAllValuesCommand => ALLVALUES_COMMAND;
 
+        public static string SgdGetVarCommand => SGD_GETVAR_COMMAND;
+
+        public static string SgdGetVarCommandJson => SGD_GETVAR_COMMAND_JSON;
+
+        public static string SgdSetVarCommand => SGD_SETVAR_COMMAND;
+
+        public static string SgdSetVarCommandJson => SGD_SETVAR_COMMAND_JSON;
+
+        public static string SgdDoCommand => SGD_DO_COMMAND;
+
         public static string GetPrinterVendorID => GET_PRINTER_VENDOR_ID;
 
         // Bluetooth
@@ -1129,6 +1153,8 @@ namespace ConnectorConfig
         public static string SetWiredToPermanent => SET_WIRED_TO_PERMANENT;
 
         public static string SetWiredToPermanentJson => SET_WIRED_TO_PERMANENT_JSON;
+
+        public static string SetWiredToDhcp => SET_WIRED_TO_DHCP;
 
         public static string SetWiredToDhcpJson => SET_WIRED_TO_DHCP_JSON;
 
@@ -1310,6 +1336,8 @@ namespace ConnectorConfig
         public static string RestoreFactorySettings => RESTORE_FACTORY_SETTINGS;
 
         public static string SaveFactorySettings => SAVE_PRINTER_SETTINGS;
+
+        public static string SetPrinterPassword => SET_PRINTER_PASSWORD;
 
         public static string GetConfigurationLabel => GET_CONFIGURATION_LABEL;
 
