@@ -679,7 +679,7 @@ namespace ConnectorConfig
         private const string SET_RTC_US_ALASKA_TIMEZONE =
             "! U1 setvar \"rtc.timezone\" \"AST9ADT8,M3.2.0/02:00:00,M11.1.0/02:00:00\"\r\n";
 
-        private const string SET_RTC_US_HAWAII_TIMEZONE = "! U1 setvar \"rtc.timezone\" \"HST10\r\n";
+        private const string SET_RTC_US_HAWAII_TIMEZONE = "! U1 setvar \"rtc.timezone\" \"HST10\"\r\n";
 
         /// <summary>
         /// Suffix forms: leading space, quoted rule, CRLF. SET_RTC_TIMEZONE +
@@ -842,7 +842,7 @@ namespace ConnectorConfig
         private const string GET_MEDIA_SENSOR_VALUE = "! U1 getvar \"device.sensor_select\"\r\n";
         private const string SET_MEDIA_SENSOR_TO_REFLECTIVE = "! U1 setvar \"device.sensor_select\" \"reflective\"\r\n";
         private const string SET_MEDIA_SENSOR_TO_TRANSMISSIVE = "! U1 setvar \"device.sensor_select\" " +
-                                                                "\"transmissive\" \"\r\n";
+                                                                "\"transmissive\"\r\n";
 
         private const string GET_MEDIA_PRINT_MODE = "! U1 getvar \"media.printmode\"\r\n";
         /// <summary>
