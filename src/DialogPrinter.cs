@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
 
 namespace ConnectorConfig
 {
@@ -77,6 +80,75 @@ namespace ConnectorConfig
             }
 
             return new PrinterIO().SendMultipleCommandsToPrinter(printerId, port, ref commands);
+        }
+
+        /// <summary>
+        /// Runs the send under the wait cursor and shows what it returns; a failure shows its message.
+        /// </summary>
+        public static void ShowReply(Form form, TextBox tbReply, Func<string> send)
+        {
+            form.Cursor = Cursors.WaitCursor;
+            try
+            {
+                tbReply.Text = send();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error");
+            }
+            finally
+            {
+                form.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Adds the command of the chosen item; the first item leaves the setting alone.
+        /// </summary>
+        public static void AddChoice(List<string> commands, ComboBox choice, string[] choiceCommands)
+        {
+            if (choice.SelectedIndex > 0)
+            {
+                commands.Add(choiceCommands[choice.SelectedIndex]);
+            }
+        }
+
+        /// <summary>
+        /// Sends the getvar commands, given as pairs of classic and JSON form, together and puts the
+        /// value of each into its control, in order; a combo box selects the item of that value.
+        /// A classic reply holds one quoted value a command (USB keeps the quotes), a JSON reply
+        /// names each key. Returns the reply.
+        /// </summary>
+        public string Fill(Control[] controls, params string[] gets)
+        {
+            var commands = new List<string>();
+            for (int i = 0; i < gets.Length; i += 2)
+            {
+                commands.Add(Pick(gets[i], gets[i + 1]));
+            }
+
+            string reply = Send(commands, true);
+            string[] quoted = Regex.Matches(reply, "\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
+            for (int i = 0; i < controls.Length; i++)
+            {
+                string value = IsJson ? JsonValue(reply, commands[i]) : (i < quoted.Length ? quoted[i] : string.Empty);
+                if (controls[i] is ComboBox combo)
+                {
+                    combo.SelectedIndex = combo.Items.IndexOf(value);
+                }
+                else
+                {
+                    controls[i].Text = value;
+                }
+            }
+
+            return reply;
+        }
+
+        private static string JsonValue(string reply, string command)
+        {
+            string key = Regex.Match(command, "\\{\"([^\"]+)\"").Groups[1].Value;
+            return Regex.Match(reply, "\"" + Regex.Escape(key) + "\"\\s*:\\s*\"([^\"]*)\"").Groups[1].Value;
         }
     }
 }

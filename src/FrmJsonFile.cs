@@ -164,21 +164,12 @@ namespace ConnectorConfig
                 return;
             }
 
-            try
+            DialogPrinter.ShowReply(this, tbReply, () =>
             {
-                Cursor = Cursors.WaitCursor;
                 tbFileContents.Text = Utility.GetFileContentsAsString(path);
-                tbReply.Text = printer.IsUsb ? LinkOsSdkHelper.DownloadFileToUsbPrinter(path, printer.PrinterId)
+                return printer.IsUsb ? LinkOsSdkHelper.DownloadFileToUsbPrinter(path, printer.PrinterId)
                     : new PrinterIO().PerformJsonFileDownload(tbFileContents.Text, printer.PrinterId, printer.Port);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+            });
         }
 
         private void btnClose_Click(object sender, EventArgs e)

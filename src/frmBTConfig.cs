@@ -43,7 +43,7 @@ namespace ConnectorConfig
 
         private void btnGet_Click(object sender, EventArgs e)
         {
-            DialogReply.Show(this, tbReply, () => DialogReply.Fill(printer,
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Fill(
                 new Control[] { cbEnable, tbFriendlyName, cbDiscoverable, cbSecurityMode, cbBonding, cbReconnect, tbPin },
                 PrinterConfiguration.GetBlueToothMode, PrinterConfiguration.GetBlueToothModeJson,
                 PrinterConfiguration.GetBlueToothFriendlyName, PrinterConfiguration.GetBlueToothFriendlyNameJson,
@@ -56,7 +56,7 @@ namespace ConnectorConfig
 
         private void btnGetAll_Click(object sender, EventArgs e)
         {
-            DialogReply.Show(this, tbReply, () => printer.Send(printer.Pick(PrinterConfiguration.GetAllBluetoothSettings, PrinterConfiguration.GetAllBluetoothSettingsJson)));
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(printer.Pick(PrinterConfiguration.GetAllBluetoothSettings, PrinterConfiguration.GetAllBluetoothSettingsJson)));
         }
 
         private void btnApply_Click(object sender, EventArgs e)
@@ -69,7 +69,7 @@ namespace ConnectorConfig
 
             string enable = cbEnable.Text, name = tbFriendlyName.Text, discoverable = cbDiscoverable.Text, security = cbSecurityMode.Text,
                 bonding = cbBonding.Text, reconnect = cbReconnect.Text, pin = tbPin.Text;
-            DialogReply.Show(this, tbReply, () => printer.IsUsb
+            DialogPrinter.ShowReply(this, tbReply, () => printer.IsUsb
                 ? printer.Send(PrinterConfiguration.BuildBlueToothConfigurationCommandsList(enable, name, discoverable, security, bonding, reconnect, pin))
                 : printer.Send(printer.IsJson
                     ? PrinterConfiguration.BuildBlueToothConfigurationCommandsJson(enable, name, discoverable, security, bonding, reconnect, pin)

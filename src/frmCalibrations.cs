@@ -57,42 +57,17 @@ namespace ConnectorConfig
             printer = new DialogPrinter(printerId, port);
         }
 
-        private static void AddChoice(List<string> commands, ComboBox choice, string[] choiceCommands)
-        {
-            if (choice.SelectedIndex > 0)
-            {
-                commands.Add(choiceCommands[choice.SelectedIndex]);
-            }
-        }
-
-        private void ShowReply(List<string> commands)
-        {
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                tbReply.Text = printer.Send(commands);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
         private void btnGet_Click(object sender, EventArgs e)
         {
-            ShowReply(new List<string>(MediaStateCommands));
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(new List<string>(MediaStateCommands)));
         }
 
         private void btnSet_Click(object sender, EventArgs e)
         {
             List<string> commands = new List<string>();
-            AddChoice(commands, cbPrintMode, PrintModeCommands);
-            AddChoice(commands, cbSensor, SensorCommands);
-            AddChoice(commands, cbMediaType, MediaTypeCommands);
+            DialogPrinter.AddChoice(commands, cbPrintMode, PrintModeCommands);
+            DialogPrinter.AddChoice(commands, cbSensor, SensorCommands);
+            DialogPrinter.AddChoice(commands, cbMediaType, MediaTypeCommands);
             if (commands.Count == 0)
             {
                 MessageBox.Show("Choose a print mode, sensor or media type", "Error");
@@ -100,7 +75,7 @@ namespace ConnectorConfig
             }
 
             commands.AddRange(MediaStateCommands);
-            ShowReply(commands);
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(commands));
         }
 
         private void btnClose_Click(object sender, EventArgs e)

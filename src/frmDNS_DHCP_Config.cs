@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SdkApi.ToolsNS;
 
@@ -93,7 +92,7 @@ namespace ConnectorConfig
             controls.Add(cbWirelessProtocol);
             controls.AddRange(wirelessBoxes);
             controls.Add(tbDhcpMode);
-            DialogReply.Show(this, tbReply, () => DialogReply.Fill(printer, controls.ToArray(),
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Fill(controls.ToArray(),
                 PrinterConfiguration.GetWiredMode, PrinterConfiguration.GetWiredModeJson,
                 PrinterConfiguration.GetWiredPrinterIPAddress, PrinterConfiguration.GetWiredPrinterIPAddressJson,
                 PrinterConfiguration.GetWiredNetworkMask, PrinterConfiguration.GetWiredNetworkMaskJson,
@@ -139,7 +138,7 @@ namespace ConnectorConfig
             }
 
             commands.Add(printer.Pick(PrinterConfiguration.ResetPrinter, PrinterConfiguration.ResetPrinterJson));
-            DialogReply.Show(this, tbReply, () => printer.Send(commands));
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(commands));
         }
 
         /// <summary>
@@ -461,71 +460,6 @@ namespace ConnectorConfig
             this.Text = "DNS Configuration";
             this.ResumeLayout(false);
             this.PerformLayout();
-        }
-    }
-
-    /// <summary>
-    /// What the printer dialogs share: a send whose reply fills the reply box, and the reading of
-    /// several settings at once.
-    /// </summary>
-    internal static class DialogReply
-    {
-        /// <summary>
-        /// Runs the send under the wait cursor and shows what it returns; a failure shows its message.
-        /// </summary>
-        public static void Show(Form form, TextBox tbReply, Func<string> send)
-        {
-            form.Cursor = Cursors.WaitCursor;
-            try
-            {
-                tbReply.Text = send();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                form.Cursor = Cursors.Default;
-            }
-        }
-
-        /// <summary>
-        /// Sends the getvar commands, given as pairs of classic and JSON form, together and puts the
-        /// value of each into its control, in order; a combo box selects the item of that value.
-        /// A classic reply holds one quoted value a command (USB keeps the quotes), a JSON reply
-        /// names each key. Returns the reply.
-        /// </summary>
-        public static string Fill(DialogPrinter printer, Control[] controls, params string[] gets)
-        {
-            var commands = new List<string>();
-            for (int i = 0; i < gets.Length; i += 2)
-            {
-                commands.Add(printer.Pick(gets[i], gets[i + 1]));
-            }
-
-            string reply = printer.Send(commands, true);
-            string[] quoted = Regex.Matches(reply, "\"([^\"]*)\"").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
-            for (int i = 0; i < controls.Length; i++)
-            {
-                string value = printer.IsJson ? JsonValue(reply, commands[i]) : (i < quoted.Length ? quoted[i] : string.Empty);
-                if (controls[i] is ComboBox combo)
-                {
-                    combo.SelectedIndex = combo.Items.IndexOf(value);
-                }
-                else
-                {
-                    controls[i].Text = value;
-                }
-            }
-
-            return reply;
-        }
-
-        private static string JsonValue(string reply, string command)
-        {
-            string key = Regex.Match(command, "\\{\"([^\"]+)\"").Groups[1].Value;
-            return Regex.Match(reply, "\"" + Regex.Escape(key) + "\"\\s*:\\s*\"([^\"]*)\"").Groups[1].Value;
         }
     }
 }

@@ -111,11 +111,10 @@ namespace ConnectorConfig
                 return;
             }
 
-            StringBuilder lines = new StringBuilder();
-            int received = 0;
-            try
+            DialogPrinter.ShowReply(this, tbReply, () =>
             {
-                Cursor = Cursors.WaitCursor;
+                StringBuilder lines = new StringBuilder();
+                int received = 0;
                 using (Ping ping = new Ping())
                 {
                     for (int i = 0; i < count; i++)
@@ -133,16 +132,8 @@ namespace ConnectorConfig
                     }
                 }
                 lines.Append($"Sent = {count}, Received = {received}, Lost = {count - received}");
-                tbReply.Text = lines.ToString();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return lines.ToString();
+            });
         }
 
         private void btnClose_Click(object sender, EventArgs e)

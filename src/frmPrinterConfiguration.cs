@@ -36,10 +36,7 @@ namespace ConnectorConfig
         private void btnSave_Click(object sender, EventArgs e)
         {
             List<string> commands = new List<string>();
-            if (cbLanguage.SelectedIndex > 0)
-            {
-                commands.Add(LanguageCommands[cbLanguage.SelectedIndex]);
-            }
+            DialogPrinter.AddChoice(commands, cbLanguage, LanguageCommands);
 
             string friendlyName = tbFriendlyName.Text.Trim();
             if (friendlyName.Length > 0)
@@ -57,19 +54,7 @@ namespace ConnectorConfig
             commands.Add(PrinterConfiguration.SaveFactorySettings);
             commands.Add(PrinterConfiguration.GetCurrentLanguage);
             commands.Add(printer.Pick(PrinterConfiguration.GetPrinterFriendlyName, PrinterConfiguration.GetPrinterFriendlyNameJson));
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                tbReply.Text = printer.Send(commands);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(commands));
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -29,7 +29,7 @@ namespace ConnectorConfig
 
         private void btnGet_Click(object sender, EventArgs e)
         {
-            DialogReply.Show(this, tbReply, () => DialogReply.Fill(printer, new Control[] { tbConn1Proxy, tbConn2Proxy },
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Fill(new Control[] { tbConn1Proxy, tbConn2Proxy },
                 PrinterConfiguration.GetConn1ProxySettings, PrinterConfiguration.GetConn1ProxySettingsJson,
                 PrinterConfiguration.GetConn2ProxySettings, PrinterConfiguration.GetConn2ProxySettingsJson));
         }
@@ -54,7 +54,7 @@ namespace ConnectorConfig
             }
 
             commands.Add(printer.Pick(PrinterConfiguration.ResetPrinter, PrinterConfiguration.ResetPrinterJson));
-            DialogReply.Show(this, tbReply, () => printer.Send(commands));
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(commands));
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -195,19 +195,7 @@ namespace ConnectorConfig
                 return;
             }
 
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                tbReply.Text = printer.Send(BuildCommand(name, tbValue.Text), true);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(BuildCommand(name, tbValue.Text), true));
         }
 
         private void btnClose_Click(object sender, EventArgs e)

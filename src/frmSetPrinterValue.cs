@@ -125,24 +125,15 @@ namespace ConnectorConfig
                 return;
             }
 
-            try
+            DialogPrinter.ShowReply(this, tbReply, () =>
             {
-                Cursor = Cursors.WaitCursor;
                 string reply = Printer.Send(SetCommand(value));
                 if (ReadBackCommand != null)
                 {
                     reply += "\r\n" + Printer.Send(ReadBackCommand);
                 }
-                tbReply.Text = reply.Trim();
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+                return reply.Trim();
+            });
         }
 
         private void btnClose_Click(object sender, EventArgs e)

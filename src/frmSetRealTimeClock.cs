@@ -56,26 +56,9 @@ namespace ConnectorConfig
             };
         }
 
-        private void ShowReply(List<string> commands)
-        {
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                tbReply.Text = printer.Send(commands);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
         private void btnGet_Click(object sender, EventArgs e)
         {
-            ShowReply(GetCommands());
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(GetCommands()));
         }
 
         private void btnSet_Click(object sender, EventArgs e)
@@ -95,7 +78,7 @@ namespace ConnectorConfig
             commands.Add(printer.Complete(PrinterConfiguration.SetRtcTime + " ", PrinterConfiguration.SetRtcTimeJson,
                 picked.ToString("HH:mm:ss", CultureInfo.InvariantCulture)));
             commands.AddRange(GetCommands());
-            ShowReply(commands);
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(commands));
         }
 
         private void btnClose_Click(object sender, EventArgs e)

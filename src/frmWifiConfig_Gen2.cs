@@ -29,7 +29,7 @@ namespace ConnectorConfig
 
         private void btnGet_Click(object sender, EventArgs e)
         {
-            DialogReply.Show(this, tbReply, () => DialogReply.Fill(printer, new Control[] { tbEssid, tbWpaPsk },
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Fill(new Control[] { tbEssid, tbWpaPsk },
                 PrinterConfiguration.GetWlanEssid, PrinterConfiguration.GetWlanEssidJson,
                 PrinterConfiguration.GetWlanWpaPsk, PrinterConfiguration.GetWlanWpaPskJson));
         }
@@ -58,7 +58,7 @@ namespace ConnectorConfig
                 printer.Pick(PrinterConfiguration.SetIpProtocolToDhcp, PrinterConfiguration.SetIpProtocolToDhcpJson),
                 printer.Pick(PrinterConfiguration.ResetPrinter, PrinterConfiguration.ResetPrinterJson)
             };
-            DialogReply.Show(this, tbReply, () => printer.Send(commands));
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(commands));
         }
 
         private void btnClose_Click(object sender, EventArgs e)

@@ -121,19 +121,7 @@ namespace ConnectorConfig
                 return;
             }
 
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                tbReply.Text = printer.Send(tbCommand.Text, true);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Error");
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+            DialogPrinter.ShowReply(this, tbReply, () => printer.Send(tbCommand.Text, true));
         }
 
         private void btnClose_Click(object sender, EventArgs e)
