@@ -319,7 +319,7 @@ namespace ConnectorConfig
                 // Selecting all and then setting SelectedText to empty clears the receive box
                 // after copying. tbReceive_TextChanged then disables this button.
                 Clipboard.Clear();
-                tbReceive.SelectAll();
+                tbReceive.Select(0, tbReceive.TextLength);
                 string TextToCopyToClipboard = tbReceive.SelectedText;
                 // Clipboard.SetText throws on an empty string, so empty text leaves the clipboard
                 // cleared.
