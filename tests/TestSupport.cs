@@ -214,13 +214,33 @@ namespace ConnectorConfig.Tests
         /// </summary>
         public static void OnDialog<T>(Action open, Action<T> act) where T : Form
         {
+            OnForm(f => f is T, open, f => act((T)f));
+        }
+
+        /// <summary>
+        /// Picks the file in the file dialog that the Browse button opens, as a user would.
+        /// </summary>
+        public static void ChooseFile(Button browse, string path)
+        {
+            var dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            Reveal(browse);
+            OnForm(f => f.GetType() == dialogForm, browse.PerformClick, f =>
+            {
+                object fileDialog = dialogForm.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog)).PerformClick();
+            });
+        }
+
+        private static void OnForm(Func<Form, bool> match, Action open, Action<Form> act)
+        {
             Exception error = null;
             bool seen = false;
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dialog == null || !dialog.Visible)
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => match(f) && f.Visible);
+                if (form == null)
                 {
                     return;
                 }
@@ -228,13 +248,16 @@ namespace ConnectorConfig.Tests
                 seen = true;
                 try
                 {
-                    act(dialog);
+                    act(form);
                 }
                 catch (Exception ex)
                 {
                     error = ex;
                 }
-                dialog.Close();
+                if (!form.IsDisposed && form.Visible)
+                {
+                    form.Close();
+                }
             };
             timer.Start();
             open();
@@ -243,7 +266,7 @@ namespace ConnectorConfig.Tests
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
-            Assert.True(seen, typeof(T).Name + " was not shown");
+            Assert.True(seen, "the dialog was not shown");
         }
 
         /// <summary>
@@ -272,14 +295,84 @@ namespace ConnectorConfig.Tests
         }
 
         /// <summary>
+        /// Clicks a menu item of the main window, which a user reaches only while it and the menus
+        /// above it are enabled.
+        /// </summary>
+        public static void Open(frmMain form, string menuItem)
+        {
+            var item = Field<ToolStripMenuItem>(form, menuItem);
+            for (ToolStripItem i = item; i != null; i = i.OwnerItem)
+            {
+                Assert.True(i.Enabled, i.Text + " is disabled");
+            }
+            item.PerformClick();
+        }
+
+        /// <summary>
         /// Clicks a menu item of the main window and waits for the reply to end with "Completed".
         /// </summary>
         public static string Click(frmMain form, string menuItem)
         {
             var receive = Find<TextBox>(form, "tbReceive");
             receive.Text = string.Empty;
-            Field<ToolStripMenuItem>(form, menuItem).PerformClick();
-            Assert.True(PumpUntil(() => receive.Text.Contains("Completed")), "no reply: " + receive.Text);
+            Open(form, menuItem);
+            return WaitFor(form, "Completed");
+        }
+
+        /// <summary>
+        /// Runs the test body on the UI thread with the main window open on a freshly restored
+        /// stand-in printer (see Main for the port), and closes the window afterwards.
+        /// </summary>
+        public static void OnMain(string port, Action<frmMain> act)
+        {
+            Run(() =>
+            {
+                Printer.Restore();
+                var form = Main(port);
+                try
+                {
+                    act(form);
+                }
+                finally
+                {
+                    form.Close();
+                    form.Dispose();
+                }
+            });
+        }
+
+        /// <summary>
+        /// Presses an enabled button of the window, as a user can.
+        /// </summary>
+        public static void Press(Control form, string button)
+        {
+            var control = Find<Button>(form, button);
+            Assert.True(control.Enabled, button + " is disabled");
+            Reveal(control);
+            control.PerformClick();
+        }
+
+        /// <summary>
+        /// Selects the tab pages a control lies on, as a user does before using it.
+        /// </summary>
+        public static void Reveal(Control control)
+        {
+            for (Control c = control; c != null; c = c.Parent)
+            {
+                if (c is TabPage page)
+                {
+                    ((TabControl)page.Parent).SelectedTab = page;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Waits for the text to appear in the main window's Receive box and returns the box.
+        /// </summary>
+        public static string WaitFor(frmMain form, string text)
+        {
+            var receive = Find<TextBox>(form, "tbReceive");
+            Assert.True(PumpUntil(() => receive.Text.Contains(text)), "waited for " + text + ": " + receive.Text + string.Join("|", Messages));
             return receive.Text;
         }
     }
