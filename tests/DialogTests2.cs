@@ -11,14 +11,6 @@ namespace ConnectorConfig.Tests
     public class DialogTests2
     {
         /// <summary>
-        /// Clicks the main window's menu item and acts on the dialog of type T it shows.
-        /// </summary>
-        private static void OnDialog<T>(frmMain form, string menuItem, Action<T> act) where T : Form
-        {
-            Ui.OnDialog(() => Ui.Open(form, menuItem), act);
-        }
-
-        /// <summary>
         /// Types the value into a single-value dialog, presses Set and returns the reply shown.
         /// </summary>
         private static string SetValue(Form dialog, string value)
@@ -31,7 +23,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void WlanCountryCodeIsSetAsJsonOn9200AndReadBack()
         {
-            Ui.OnMain("9200", form => OnDialog<frmSetWlanCountryCode>(form, "setCodeToolStripMenuItem", dialog =>
+            Ui.OnMain("9200", form => Ui.OnDialog<frmSetWlanCountryCode>(form, "setCodeToolStripMenuItem", dialog =>
             {
                 // The JSON set's own reply, then the JSON read back: a classic set would answer nothing.
                 const string json = "{\"wlan.country_code\":\"japan\"}";
@@ -43,7 +35,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void WlanRegionCodeIsSetAndReadBack()
         {
-            Ui.OnMain("9100", form => OnDialog<frmSetWlanRegionCode>(form, "setToolStripMenuItem", dialog =>
+            Ui.OnMain("9100", form => Ui.OnDialog<frmSetWlanRegionCode>(form, "setToolStripMenuItem", dialog =>
             {
                 Assert.Contains("europe", SetValue(dialog, "europe"));
                 Assert.Equal("europe", Printer.Get("wlan.region_code"));
@@ -53,7 +45,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void RfidCountryCodeIsSetOverUsbAndReadBack()
         {
-            Ui.OnMain("-1", form => OnDialog<frmSetRfidCountryCode>(form, "setRFIDCodeToolStripMenuItem", dialog =>
+            Ui.OnMain("-1", form => Ui.OnDialog<frmSetRfidCountryCode>(form, "setRFIDCodeToolStripMenuItem", dialog =>
             {
                 Assert.Contains("korea", SetValue(dialog, "korea"));
                 Assert.Equal("korea", Printer.Get("rfid.country_code"));
@@ -63,7 +55,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void SnmpCommunityNameIsSetAndReadBack()
         {
-            Ui.OnMain("9100", form => OnDialog<frmSetSNMP>(form, "setNameToolStripMenuItem1", dialog =>
+            Ui.OnMain("9100", form => Ui.OnDialog<frmSetSNMP>(form, "setNameToolStripMenuItem1", dialog =>
             {
                 Assert.Contains("private67", SetValue(dialog, "private67"));
                 Assert.Equal("private67", Printer.Get("ip.snmp.set_community_name"));
@@ -73,7 +65,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void PasswordIsSetOverUsb()
         {
-            Ui.OnMain("-1", form => OnDialog<frmSetPassword>(form, "setPasswordToolStripMenuItem", dialog =>
+            Ui.OnMain("-1", form => Ui.OnDialog<frmSetPassword>(form, "setPasswordToolStripMenuItem", dialog =>
             {
                 SetValue(dialog, "5678");
                 Assert.Equal("5678", Printer.Get("device.password"));
@@ -85,10 +77,10 @@ namespace ConnectorConfig.Tests
         {
             Ui.OnMain("9100", form =>
             {
-                OnDialog<frmSetWlanCountryCode>(form, "setCodeToolStripMenuItem", d => Assert.Equal(string.Empty, SetValue(d, "")));
-                OnDialog<frmSetWlanRegionCode>(form, "setToolStripMenuItem", d => Assert.Equal(string.Empty, SetValue(d, "")));
-                OnDialog<frmSetRfidCountryCode>(form, "setRFIDCodeToolStripMenuItem", d => Assert.Equal(string.Empty, SetValue(d, "")));
-                OnDialog<frmSetSNMP>(form, "setNameToolStripMenuItem1", d => Assert.Equal(string.Empty, SetValue(d, "")));
+                Ui.OnDialog<frmSetWlanCountryCode>(form, "setCodeToolStripMenuItem", d => Assert.Equal(string.Empty, SetValue(d, "")));
+                Ui.OnDialog<frmSetWlanRegionCode>(form, "setToolStripMenuItem", d => Assert.Equal(string.Empty, SetValue(d, "")));
+                Ui.OnDialog<frmSetRfidCountryCode>(form, "setRFIDCodeToolStripMenuItem", d => Assert.Equal(string.Empty, SetValue(d, "")));
+                Ui.OnDialog<frmSetSNMP>(form, "setNameToolStripMenuItem1", d => Assert.Equal(string.Empty, SetValue(d, "")));
                 Assert.Equal(new[] { "Country Code cannot be empty", "Region Code cannot be empty", "RFID Country Code cannot be empty", "Community Name cannot be empty" }, Ui.Messages);
                 Assert.Equal(new[] { "usa/canada", "us", "usa", "public" }, new[]
                 {
@@ -100,7 +92,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void PasswordThatIsNotFourDigitsIsRefused()
         {
-            Ui.OnMain("9100", form => OnDialog<frmSetPassword>(form, "setPasswordToolStripMenuItem", dialog =>
+            Ui.OnMain("9100", form => Ui.OnDialog<frmSetPassword>(form, "setPasswordToolStripMenuItem", dialog =>
             {
                 SetValue(dialog, "12a4");
                 SetValue(dialog, "12345");
@@ -113,7 +105,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void RealTimeClockIsReadAndSetAsJsonOn9200()
         {
-            Ui.OnMain("9200", form => OnDialog<frmSetRealTimeClock>(form, "printerDateTimeToolStripMenuItem", dialog =>
+            Ui.OnMain("9200", form => Ui.OnDialog<frmSetRealTimeClock>(form, "printerDateTimeToolStripMenuItem", dialog =>
             {
                 var reply = Ui.Find<TextBox>(dialog, "tbReply");
                 Ui.Press(dialog, "btnGet");
@@ -133,7 +125,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void CalibrationsSetPrintModeSensorAndMediaTypeOverUsb()
         {
-            Ui.OnMain("-1", form => OnDialog<frmCalibrations>(form, "CalibrationToolStripMenuItem", dialog =>
+            Ui.OnMain("-1", form => Ui.OnDialog<frmCalibrations>(form, "CalibrationToolStripMenuItem", dialog =>
             {
                 Ui.Find<ComboBox>(dialog, "cbPrintMode").SelectedItem = "Peel Off";
                 Ui.Find<ComboBox>(dialog, "cbSensor").SelectedItem = "Transmissive";
@@ -148,7 +140,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void CalibrationsWithNothingChosenAreRefused()
         {
-            Ui.OnMain("9100", form => OnDialog<frmCalibrations>(form, "CalibrationToolStripMenuItem", dialog =>
+            Ui.OnMain("9100", form => Ui.OnDialog<frmCalibrations>(form, "CalibrationToolStripMenuItem", dialog =>
             {
                 Ui.Press(dialog, "btnSet");
                 Assert.Equal(new[] { "Choose a print mode, sensor or media type" }, Ui.Messages);
@@ -159,7 +151,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void PrinterLanguageAndFriendlyNameAreSavedAsJsonOn9200()
         {
-            Ui.OnMain("9200", form => OnDialog<frmPrinterConfiguration>(form, "configurePrinterToolStripMenuItem", dialog =>
+            Ui.OnMain("9200", form => Ui.OnDialog<frmPrinterConfiguration>(form, "configurePrinterToolStripMenuItem", dialog =>
             {
                 Ui.Find<ComboBox>(dialog, "cbLanguage").SelectedItem = "EPL and ZPL";
                 Ui.Find<TextBox>(dialog, "tbFriendlyName").Text = "Counter67";
@@ -173,7 +165,7 @@ namespace ConnectorConfig.Tests
         [Fact]
         public void PrinterConfigurationWithNothingChosenIsRefused()
         {
-            Ui.OnMain("9100", form => OnDialog<frmPrinterConfiguration>(form, "configurePrinterToolStripMenuItem", dialog =>
+            Ui.OnMain("9100", form => Ui.OnDialog<frmPrinterConfiguration>(form, "configurePrinterToolStripMenuItem", dialog =>
             {
                 Ui.Press(dialog, "btnSave");
                 Assert.Equal(new[] { "Choose a language or enter a friendly name" }, Ui.Messages);

@@ -85,7 +85,7 @@ namespace ConnectorConfig.Tests
                     return null;
                 });
                 Assert.Contains("No Link-OS Printers Found", Ui.Messages);
-                Assert.Equal(0, Ui.Find<ComboBox>(form, "cbUsbPrinters").Items.Count);
+                Assert.Empty(Ui.Find<ComboBox>(form, "cbUsbPrinters").Items);
             });
         }
 

@@ -218,6 +218,14 @@ namespace ConnectorConfig.Tests
         }
 
         /// <summary>
+        /// Opens a dialog from the main window's menu item and acts on it, as a user does.
+        /// </summary>
+        public static void OnDialog<T>(frmMain form, string menuItem, Action<T> act) where T : Form
+        {
+            OnDialog(() => Open(form, menuItem), act);
+        }
+
+        /// <summary>
         /// Picks the file in the file dialog that the Browse button opens, as a user would.
         /// </summary>
         public static void ChooseFile(Button browse, string path)
