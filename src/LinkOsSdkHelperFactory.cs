@@ -1,4 +1,3 @@
-
 namespace ConnectorConfig
 {
 	public static class LinkOsSdkHelperFactory

@@ -101,7 +101,7 @@ namespace ConnectorConfig.Tests
         }
 
         [Fact]
-        public void BadIpAddressOrPortIsRefusedBeforeSending()
+        public void BadIpAddressIsRefusedBeforeSending()
         {
             Ui.OnMain("9100", form =>
             {
