@@ -5,7 +5,7 @@ using SdkApi.ToolsNS;
 namespace ConnectorConfig
 {
     /// <summary>
-    /// Shows a JSON file and sends it: its text over TCP/IP, the file itself to a USB printer.
+    /// Shows a JSON file and sends its text to the printer, over TCP/IP or USB, and shows the reply.
     /// </summary>
     public class FrmJsonFile : Form
     {
@@ -167,7 +167,7 @@ namespace ConnectorConfig
             DialogPrinter.ShowReply(this, tbReply, () =>
             {
                 tbFileContents.Text = Utility.GetFileContentsAsString(path);
-                return printer.IsUsb ? LinkOsSdkHelper.DownloadFileToUsbPrinter(path, printer.PrinterId)
+                return printer.IsUsb ? LinkOsSdkHelper.SendCommandToUsbPrinter(printer.PrinterId, tbFileContents.Text, 10000, true)
                     : new PrinterIO().PerformJsonFileDownload(tbFileContents.Text, printer.PrinterId, printer.Port);
             });
         }

@@ -113,17 +113,19 @@ namespace ConnectorConfig.Tests
             });
         }
 
-        [Fact]
-        public void JsonFileIsSentAndTheJsonReplyShownOn9200()
+        [Theory]
+        [InlineData("9200", "JsonDialog")]
+        [InlineData("-1", "usbname")]
+        public void JsonFileIsSentAndTheJsonReplyShownOn9200(string port, string name)
         {
             string path = Path.Combine(Path.GetTempPath(), "dialog-settings.json");
-            File.WriteAllText(path, "{}{\"device.friendly_name\" : \"JsonDialog\"}");
-            Ui.OnMain("9200", form => Ui.OnDialog<FrmJsonFile>(form, "openJsonFileToolStripMenuItem", dialog =>
+            File.WriteAllText(path, "{}{\"device.friendly_name\" : \"" + name + "\"}");
+            Ui.OnMain(port, form => Ui.OnDialog<FrmJsonFile>(form, "openJsonFileToolStripMenuItem", dialog =>
             {
                 Ui.Find<TextBox>(dialog, "tbFile").Text = path;
                 Ui.Press(dialog, "btnSend");
-                Assert.Contains("{\"device.friendly_name\":\"JsonDialog\"}", Reply(dialog));
-                Assert.Equal("JsonDialog", Printer.Get("device.friendly_name"));
+                Assert.Contains("{\"device.friendly_name\":\"" + name + "\"}", Reply(dialog));
+                Assert.Equal(name, Printer.Get("device.friendly_name"));
             }));
         }
 
