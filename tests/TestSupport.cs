@@ -235,8 +235,14 @@ namespace ConnectorConfig.Tests
             OnForm(f => f.GetType() == dialogForm, browse.PerformClick, f =>
             {
                 object fileDialog = dialogForm.GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog)).PerformClick();
+                var name = (ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog);
+                var open = (Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog);
+                // Opens the file's folder first: the dialog refuses a file while the folder it last
+                // showed (kept in the home's Mono settings) no longer exists.
+                name.Text = Path.GetDirectoryName(path);
+                open.PerformClick();
+                name.Text = path;
+                open.PerformClick();
             });
         }
 
