@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 // ReSharper disable CommentTypo
 
@@ -71,7 +72,7 @@ namespace ConnectorConfig
         private const string SET_WIRED_TO_DHCP_JSON = "{}{\"internal_wired.ip.protocol\" : \"dhcp\"}";
         private const string SET_WIRED_TO_ALL = "! U1 setvar \"internal_wired.ip.protocol\" \"all\"\r\n";
         private const string SET_WIRED_TO_ALL_JSON = "{}{\"internal_wired.ip.protocol\" : \"all\"}";
-        private const string GET_WIRED_MODE = "! U1 getvar \"internal_wired.ip.protocol\" \"\r\n";
+        private const string GET_WIRED_MODE = "! U1 getvar \"internal_wired.ip.protocol\"\r\n";
         private const string GET_WIRED_MODE_JSON = "{}{\"internal_wired.ip.protocol\" : null}";
 
         private const string WIRED_PRINTER_IP = "! U1 setvar \"internal_wired.ip.addr\" ";
@@ -105,7 +106,7 @@ namespace ConnectorConfig
         private const string SET_WIRELESS_TO_DHCP_JSON = "{}{\"wlan.ip.protocol\" : \"dhcp\"}";
         private const string SET_WIRELESS_TO_ALL = "! U1 setvar \"wlan.ip.protocol\" \"all\"\r\n";
         private const string SET_WIRELESS_TO_ALL_JSON = "{}{\"wlan.ip.protocol\" : \"all\"}";
-        private const string GET_WIRELESS_MODE = "! U1 getvar \"wlan.ip.protocol\" \"\r\n";
+        private const string GET_WIRELESS_MODE = "! U1 getvar \"wlan.ip.protocol\"\r\n";
         private const string GET_WIRELESS_MODE_JSON = "{}{\"wlan.ip.protocol\" : null}";
 
         private const string WIRELESS_PRINTER_IP = "! U1 setvar \"wlan.ip.addr\" ";
@@ -704,7 +705,7 @@ namespace ConnectorConfig
         /// and settings are in place before the restart.
         /// </summary>
         private const string HTTP_POST_ALERTS_DEMO_SOFTWARE =
-            "! U1 setvar \"capture.channel1.delimiter\" \"\"r\n"
+            "! U1 setvar \"capture.channel1.delimiter\" \"\"\r\n"
             + "! U1 setvar \"capture.channel1.port\" \"off\"\r\n"
             + "! U1 setvar \"alerts.configured\" \"COLD START,SNMP,Y,N,255.255.255.255,162,N\"\r\n"
             + "! U1 setvar \"weblink.restore_defaults\" \"\"\r\n"
@@ -1606,9 +1607,10 @@ namespace ConnectorConfig
                 }
 
                 // The three parts are joined with commas in JSON and with spaces in the variable
-                // form. The variable form closes the quote opened by the prefix constant.
+                // form. JSON quotes the value; the variable form closes the quote opened by the
+                // prefix constant.
                 if (useJson)
-                    sb.Append(ipAddr + "," + userName + "," + password + "}");
+                    sb.Append("\"" + ipAddr + "," + userName + "," + password + "\"}");
                 else
                     sb.Append(ipAddr + " " + userName + " " + password + "\"" + "\r\n");
                 return sb.ToString();
@@ -2337,9 +2339,10 @@ namespace ConnectorConfig
         }
 
         /// <summary>
-        /// Returns the startup folder. When it contains "bin", everything from the first "bin"
-        /// onward is cut, then the trailing backslash. For example, C:\Tools\App\bin\Debug becomes
-        /// C:\Tools\App\ and then C:\Tools\App. A path without "bin" is returned as is.
+        /// Returns the startup folder. When it has a folder named "bin", everything from the last
+        /// such folder onward is cut, then the trailing backslash. For example,
+        /// C:\Tools\App\bin\Debug becomes C:\Tools\App\ and then C:\Tools\App. A path without a
+        /// "bin" folder is returned as is.
         /// </summary>
         private static string GetExecutablePath()
         {
@@ -2347,13 +2350,12 @@ namespace ConnectorConfig
             {
                 var exePath = Application.StartupPath;
 
-                // The Contains test ignores case but IndexOf does not. A folder such as "Bin"
-                // passes the test, gets -1 from IndexOf, and is left unchanged by the guard below.
                 if (exePath.ToLower().Contains("bin"))
                 {
-                    // The first match anywhere counts, including "bin" inside a longer folder name
-                    // earlier in the path.
-                    var binIdx = exePath.IndexOf("bin");
+                    // The last folder named "bin", in any case; "bin" inside a longer folder name
+                    // does not count.
+                    var bin = Regex.Match(exePath, @"(?<=[\\/])bin(?=[\\/]|$)", RegexOptions.IgnoreCase | RegexOptions.RightToLeft);
+                    var binIdx = bin.Success ? bin.Index : -1;
                     if (binIdx >= 0)
                         exePath = exePath.Remove(binIdx);
 

@@ -262,7 +262,7 @@ namespace ConnectorConfig.Tests
             Assert.DoesNotContain("weblink.restore_defaults", existing);
 
             string json = PrinterConfiguration.BuildConfigurationCommand(true, "127.0.0.1", "https://a.example", "u", "p", true, false, false, true);
-            Assert.StartsWith("{}{\"weblink.ip.conn1.authentication.add\": 127.0.0.1,u,p}", json);
+            Assert.StartsWith("{}{\"weblink.ip.conn1.authentication.add\": \"127.0.0.1,u,p\"}", json);
             Assert.Contains("{}{\"weblink.ip.conn1.location\" : \"https://a.example\"}", json);
             Assert.DoesNotContain("! U1", json);
         }

@@ -183,12 +183,12 @@ namespace PrinterStandIn
             return reply.ToString();
         }
 
-        // ! U1 getvar|setvar|do "name" ["value"]
+        // ! U1 getvar|setvar|do "name" ["value"]; a line whose quotes do not pair up is ignored.
         static string Sgd(string line)
         {
             Match m = Regex.Match(line, @"^!\s*U1\s+(\w+)(.*)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
             List<string> args = Regex.Matches(m.Groups[2].Value, "\"([^\"\r\n]*)\"?").Cast<Match>().Select(a => a.Groups[1].Value).ToList();
-            if (args.Count == 0)
+            if (args.Count == 0 || m.Groups[2].Value.Count(c => c == '"') % 2 != 0)
             {
                 return "";
             }
