@@ -593,11 +593,13 @@ namespace ConnectorConfig
                     }
 
                     // Stops at the first match. If nothing matches, the loop ends and null is
-                    // returned.
+                    // returned. A printer that does not match has its connection closed.
                     if (outObj != null)
                     {
                         break;
                     }
+
+                    conn.Close();
                 }
             }
             catch (Exception ex)
@@ -1073,6 +1075,9 @@ namespace ConnectorConfig
                     rspStrBuilder = new StringBuilder();
                     //Write Data to Printer
                     conn.Write(System.Text.Encoding.Unicode.GetBytes(command));
+                    // Keeps a byte left over from one read for the next, so a character split
+                    // across two reads is decoded whole.
+                    System.Text.Decoder decoder = System.Text.Encoding.Unicode.GetDecoder();
 
                     int nCounter = 0;
 
@@ -1092,9 +1097,8 @@ namespace ConnectorConfig
                         }
                         else
                         {
-                            // A chunk with an odd byte count drops its last byte, so a character
-                            // split across two reads is lost.
-                            rspString = System.Text.Encoding.Unicode.GetString(cRead, 0, cRead.Length);
+                            char[] chars = new char[decoder.GetCharCount(cRead, 0, cRead.Length)];
+                            rspString = new string(chars, 0, decoder.GetChars(cRead, 0, cRead.Length, chars, 0));
 
                             //Trim Leading and Trailing " from return value
                             //Do not Trim for DNS Inquiry command, since we need the quotes
@@ -1201,9 +1205,9 @@ namespace ConnectorConfig
                         //Else get the retVal formatted and append to the rspString for multiple commands
                         if ((cRead.Length == 0) & getVarCommand)
                         {
-                            // An unanswered getvar replaces everything gathered so far with this
-                            // message. Later replies are then appended after it.
-                            rspString = "Printer Failed to Respond";
+                            // An unanswered getvar adds this message after the replies gathered so
+                            // far.
+                            rspString = rspString + "Printer Failed to Respond" + "\r\n";
                         }
                         else
                         {
@@ -1303,7 +1307,8 @@ namespace ConnectorConfig
                         //Else get the retVal formatted and append to the rspString for multiple commands
                         if ((cRead.Length == 0) & getVarCommand)
                         {
-                            rspString = "Printer Failed to Respond";
+                            rspString = "Printer Failed to Respond" + "\r\n";
+                            SendPartialData?.Invoke(rspString);
                         }
                         else
                         {
@@ -1403,10 +1408,10 @@ namespace ConnectorConfig
                         //Else get the retVal formatted and append to the rspString for multiple commands
                         if ((cRead.Length == 0) & getVarCommand)
                         {
-                            // This message is kept only in rspString and never appended to the
-                            // builder, so an unanswered getvar leaves no line in the returned
+                            // An unanswered getvar leaves this message as its line in the returned
                             // text.
-                            rspString = "Printer Failed to Respond";
+                            rspString = "Printer Failed to Respond" + "\r\n";
+                            rspStrBuilder.Append(rspString);
                         }
                         else
                         {
@@ -1470,8 +1475,8 @@ namespace ConnectorConfig
         }
         
         /// <summary>
-        /// Batch version of the UTF-16LE sender. An unanswered getvar overwrites the text gathered
-        /// so far, as in SendMultipleCommandsToUsbPrinter.
+        /// Batch version of the UTF-16LE sender. An unanswered getvar adds a failure line after the
+        /// text gathered so far, as in SendMultipleCommandsToUsbPrinter.
         /// </summary>
         public static string SendMultipleUnicodeCommandsToUsbPrinter(string printerSN, ref List<string> commands, int timeout, bool dnsInquiry = false)
         {
@@ -1517,7 +1522,7 @@ namespace ConnectorConfig
                         //Else get the retVal formatted and append to the rspString for multiple commands
                         if ((cRead.Length == 0) & getVarCommand)
                         {
-                            rspString = "Printer Failed to Respond";
+                            rspString = rspString + "Printer Failed to Respond" + "\r\n";
                         }
                         else
                         {
@@ -1751,9 +1756,9 @@ namespace ConnectorConfig
             {
                 string wmlorCertContents = Utility.GetFileContentsAsString(file);
                 string wmlorCertFileName = Utility.GetFileNameFromPath(file);
-                // The length counts string characters, not bytes, and is taken before the Trim
-                // below, so trailing whitespace removed from the file still counts in the header.
-                wmlorCertContents = "! CISDFCRC16\r\n0000\r\n" + wmlorCertFileName + "\r\n" + wmlorCertContents.Length.ToString("x8") + "\r\n0000\r\n" + wmlorCertContents;
+                // The length counts string characters, not bytes, and leaves out the trailing
+                // whitespace that the Trim below removes.
+                wmlorCertContents = "! CISDFCRC16\r\n0000\r\n" + wmlorCertFileName + "\r\n" + wmlorCertContents.TrimEnd().Length.ToString("x8") + "\r\n0000\r\n" + wmlorCertContents;
 
                 // The text starts with "!", so only trailing whitespace at the end of the file
                 // contents is removed.

@@ -176,7 +176,7 @@ namespace ConnectorConfig
         /// Sends each command separately, sleeping only after the slow ones, then leaves the socket
         /// open and hands all reading to the background worker. The worker closes the connection in
         /// its completion handler. Calling this while that worker is busy makes RunWorkerAsync
-        /// throw with the socket still open.
+        /// throw; a failed send or start closes the socket before rethrowing.
         /// </summary>
         public void SendMultipleCommandsToPrinterAsync(string ipAddr, int portNo, ref List<string> cmds)
         {
@@ -206,6 +206,7 @@ namespace ConnectorConfig
             }
             catch (Exception e)
             {
+                CloseConnectionToPrinter();
                 throw e;
             }
             finally
@@ -300,6 +301,7 @@ namespace ConnectorConfig
             }
             catch (Exception e)
             {
+                CloseConnectionToPrinter();
                 throw e;
             }
             finally
@@ -340,6 +342,7 @@ namespace ConnectorConfig
             }
             catch (Exception e)
             {
+                CloseConnectionToPrinter();
                 throw e;
             }
             finally
@@ -478,8 +481,9 @@ namespace ConnectorConfig
 
         /// <summary>
         /// Unlike the firmware path, this sends a reset after the transfer, even when the transfer
-        /// failed, and before closing the connection. An exception from the reset replaces any
-        /// earlier one.
+        /// failed, and before closing the connection; no reset when the connection did not open.
+        /// An exception from the reset replaces any earlier one, and the connection is closed
+        /// either way.
         /// </summary>
         private string PerformWmlOrCertFileDownload(string file, string ipAddr, int portNo)
         {
@@ -512,8 +516,17 @@ namespace ConnectorConfig
             finally
             {
                 certFile = null;
-                SendResetCommandToPrinter();
-                CloseConnectionToPrinter();
+                try
+                {
+                    if (_socket != null)
+                    {
+                        SendResetCommandToPrinter();
+                    }
+                }
+                finally
+                {
+                    CloseConnectionToPrinter();
+                }
             }
 
             return result;
@@ -522,9 +535,8 @@ namespace ConnectorConfig
         /// <summary>
         /// Wraps the text in a download header: a command line, a 0000 field, the file name, the
         /// content length as 8 lowercase hex digits, and another 0000 field. For example, a
-        /// 300-character file gives 0000012c. The length is taken before the final Trim, so
-        /// trimming trailing whitespace from the content can leave it larger than the bytes
-        /// actually sent.
+        /// 300-character file gives 0000012c. The length is that of the content without the
+        /// trailing whitespace that the final Trim removes, so it matches the bytes sent.
         /// </summary>
         private byte[] ProcessWmlorCertFileForDownload(string file)
         {
@@ -534,7 +546,7 @@ namespace ConnectorConfig
                 string content = Utility.GetFileContentsAsString(file);
                 string fileName = Utility.GetFileNameFromPath(file);
                 // build data and add header & footer stuff
-                content = "! CISDFCRC16\r\n0000\r\n" + fileName + "\r\n" + content.Length.ToString("x8") + "\r\n0000\r\n" + content;
+                content = "! CISDFCRC16\r\n0000\r\n" + fileName + "\r\n" + content.TrimEnd().Length.ToString("x8") + "\r\n0000\r\n" + content;
                 content = content.Trim();
                 fileBytes = Encoding.ASCII.GetBytes(content);
             }
@@ -797,12 +809,11 @@ namespace ConnectorConfig
                     else
                     {
                         responseData = _socket.ResponseAsync(ref nResponseBytes);
-                        // Decodes the whole returned buffer, not just the reported byte count.
-                        sb.Append(Encoding.ASCII.GetString(responseData, 0, responseData.Length));
+                        sb.Append(Encoding.ASCII.GetString(responseData, 0, nResponseBytes));
 
-                        // Once data has arrived the buffer is never empty again, so this branch
-                        // keeps running. The loop only ends if the helper empties the buffer by
-                        // ref, or through cancellation or an exception.
+                        // The helper keeps an incomplete tail in the buffer and hands it over on
+                        // the next pass that brings no separator, so the buffer empties and the
+                        // empty reads are counted.
                         if (!string.IsNullOrEmpty(sb.ToString()))
                         {
                             result = Utility.GetAllCVAllConfigAllValuesResponse(ref sb, lineSeperator);

@@ -338,14 +338,21 @@ namespace ConnectorConfig.Tests
         {
             Ui.OnMain("9100", form =>
             {
-                Ui.ChooseFile(Ui.Find<Button>(form, "btnFindWmlFile"), TempFile("index.wml", "<wml><card>hello</card></wml>"));
+                // The trailing line break is not sent, and the size in the header leaves it out too.
+                Ui.ChooseFile(Ui.Find<Button>(form, "btnFindWmlFile"), TempFile("index.wml", "<wml><card>hello</card></wml>\r\n"));
                 Ui.Press(form, "btnWmlDownload");
                 Ui.WaitFor(form, "File Download Succeeded");
-                Assert.Contains("<wml><card>hello</card></wml>", Printer.Send("! U1 do \"file.type\" \"E:INDEX.WML\"\r\n"));
+                Assert.Equal("<wml><card>hello</card></wml>", Printer.Send("! U1 do \"file.type\" \"E:INDEX.WML\"\r\n"));
 
                 Ui.Press(form, "btnSetNewIndexWml");
                 Ui.WaitFor(form, "Completed");
                 Assert.Equal("e:index.wml", Printer.Get("display.root_wml"));
+
+                // Nothing listens on port 1: the failed open is what the user is told.
+                Ui.Find<TextBox>(form, "tbPort").Text = "1";
+                Ui.Press(form, "btnWmlDownload");
+                Ui.WaitFor(form, "Failed to send WML File Contents");
+                Assert.StartsWith("Set socket", Assert.Single(Ui.Messages));
             });
         }
 

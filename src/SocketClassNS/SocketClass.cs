@@ -27,8 +27,10 @@ namespace SocketClassNS
         {
             try
             {
-                // The field is cleared first so that a failed open leaves no earlier socket in
-                // use.
+                // An earlier socket is closed and the field cleared first, so that a failed open
+                // leaves no earlier socket in use.
+                if (_socket != null)
+                    _socket.Close();
                 _socket = null;
                 IPAddress ipAddress = null;
 
@@ -51,6 +53,8 @@ namespace SocketClassNS
             }
             catch (SocketException e)
             {
+                if (_socket != null)
+                    _socket.Close();
                 _socket = null;
                 // Every failure during open reaches the caller as an ArgumentException, with the
                 // field left null.
@@ -58,6 +62,8 @@ namespace SocketClassNS
             }
             catch (Exception e)
             {
+                if (_socket != null)
+                    _socket.Close();
                 _socket = null;
                 throw new ArgumentException("Set Socket: " + e.Message);
             }
@@ -128,8 +134,8 @@ namespace SocketClassNS
         /// <returns>Return buf or null if some errors have occurred </returns>
         public byte[] Response(ref int size)
         {
-            // The returned array is always 120000 bytes long; only the first size bytes hold
-            // received data.
+            // The returned array is at least 120000 bytes long, grown for a longer reply; only the
+            // first size bytes hold received data.
             size = 0;
             int rLeng = 0;
 
@@ -161,6 +167,8 @@ namespace SocketClassNS
                         rLeng = _socket.Receive(buf, 0, len, SocketFlags.None);
                         if (rLeng > 0)
                         {
+                            if (idx + rLeng > recvBuffer.Length)
+                                Array.Resize(ref recvBuffer, recvBuffer.Length * 2);
                             Array.Copy(buf, 0, recvBuffer, idx, rLeng);
                             idx += rLeng;
                             // The pause gives the device time to send more before the next read,

@@ -326,7 +326,7 @@ namespace PrinterStandIn
         }
 
         // ! CISDFCRC16 CRLF crc CRLF name CRLF size (8 hex digits) CRLF checksum CRLF contents.
-        // The contents end after size bytes, or earlier where a "! U1" command follows them.
+        // The contents end after size bytes, whatever those bytes are.
         static int StoreBlock(string text, int i, int port)
         {
             var head = new string[5];
@@ -343,8 +343,6 @@ namespace PrinterStandIn
 
             int size;
             int stop = int.TryParse(head[3], System.Globalization.NumberStyles.HexNumber, null, out size) ? Math.Min(i + size, text.Length) : text.Length;
-            int next = text.IndexOf("! U1", i, StringComparison.Ordinal);
-            stop = next >= 0 && next < stop ? next : stop;
             string name = head[2].Contains(":") ? head[2] : "E:" + head[2];
             Files[name] = text.Substring(i, stop - i);
             Log(port, "! CISDFCRC16 stored " + name + " (" + (stop - i) + " bytes)");
