@@ -386,6 +386,11 @@ namespace ConnectorConfig
         private const string SET_PRINTER_LANGUAGE_TO_LINE_MODE_NO_RESET =
             "! U1 setvar \"device.languages\" \"line_print\"\r\n";
 
+        private const string SET_PRINTER_LANGUAGE_TO_CPCL = "! U1 setvar \"device.languages\" \"cpcl\"\r\n"
+                                                            + "! U1 setvar \"device.reset\" \"\"\r\n";
+
+        private const string SET_PRINTER_LANGUAGE_TO_CPCL_NO_RESET = "! U1 setvar \"device.languages\" \"cpcl\"\r\n";
+
         private const string GET_CURRENT_PRINT_MODE = "! U1 getvar \"ezpl.print_method\"\r\n";
 
         private const string SET_PRINT_MODE_THERMAL_TRANSFER = "! U1 setvar \"ezpl.print_method\" \"thermal trans\"\r\n"
@@ -970,6 +975,10 @@ namespace ConnectorConfig
         public static string SetLanguageToLineMode => SET_PRINTER_LANGUAGE_TO_LINE_MODE;
 
         public static string SetLanguageToLineModeNoReset => SET_PRINTER_LANGUAGE_TO_LINE_MODE_NO_RESET;
+
+        public static string SetLanguageToCpcl => SET_PRINTER_LANGUAGE_TO_CPCL;
+
+        public static string SetLanguageToCpclNoReset => SET_PRINTER_LANGUAGE_TO_CPCL_NO_RESET;
 
         public static string GetCurrentPrintMode => GET_CURRENT_PRINT_MODE;
 

@@ -59,7 +59,7 @@ namespace ConnectorConfig
                 line = file.FindFirstKey("ZDesigner", "ZDesigner 105SL 203DPI");
                 if (line is null)
                 {
-                    System.Console.WriteLine("Error getting first key: " + file.LastMessage);
+                    throw new Exception("Error getting first key: " + file.LastMessage);
                 }
                 else
                 {

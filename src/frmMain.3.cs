@@ -754,7 +754,8 @@ namespace ConnectorConfig
             TabControl tc = sender as TabControl;
             // Owner-drawn tabs: the selected tab's text is drawn bold, offset by one pixel.
             if (e.Index == tc.SelectedIndex)
-                e.Graphics.DrawString(tc.TabPages[e.Index].Text, new Font(tc.Font, FontStyle.Bold), Brushes.Black, new PointF(e.Bounds.X + 1, e.Bounds.Y + 1));
+                using (Font bold = new Font(tc.Font, FontStyle.Bold))
+                    e.Graphics.DrawString(tc.TabPages[e.Index].Text, bold, Brushes.Black, new PointF(e.Bounds.X + 1, e.Bounds.Y + 1));
             else e.Graphics.DrawString(tc.TabPages[e.Index].Text, tc.Font, Brushes.Black, new PointF(e.Bounds.X + 1, e.Bounds.Y + 1));
         }
         private void EnableSelectUIControls()
@@ -910,9 +911,10 @@ namespace ConnectorConfig
             }
             catch (Exception exc)
             {
-                // Only an exception resets the cursor here. The discovery button stays disabled in
-                // both cases.
+                // Only an exception resets the cursor and the discovery button here; otherwise the
+                // discovery results do.
                 this.Cursor = Cursors.Default;;
+                btnDiscoerTcpPrinters.Enabled = true;
                 MessageBox.Show(exc.Message, "Error");
             }
         }

@@ -930,15 +930,15 @@ namespace ConnectorConfig
                 if (!string.IsNullOrEmpty(response))
                 {
                     tbReceive.AppendText(response);
-                    tbReceive.AppendText("\n\r");
-                    tbReceive.AppendText(string.Empty + "\n\r");
+                    tbReceive.AppendText("\r\n");
+                    tbReceive.AppendText(string.Empty + "\r\n");
                 }
                 else
                 {
                     response = "Failed to Retrieve Firmware File Contents";
                     tbReceive.AppendText(response);
-                    tbReceive.AppendText("\n\r");
-                    tbReceive.AppendText(string.Empty + "\n\r");
+                    tbReceive.AppendText("\r\n");
+                    tbReceive.AppendText(string.Empty + "\r\n");
                 }
             }
             catch (Exception ex)
@@ -1097,15 +1097,15 @@ namespace ConnectorConfig
                 if (!string.IsNullOrEmpty(response))
                 {
                     tbReceive.AppendText(response);
-                    tbReceive.AppendText("\n\r");
-                    tbReceive.AppendText(string.Empty + "\n\r");
+                    tbReceive.AppendText("\r\n");
+                    tbReceive.AppendText(string.Empty + "\r\n");
                 }
                 else
                 {
                     response = "Failed to send WML File Contents";
                     tbReceive.AppendText(response);
-                    tbReceive.AppendText("\n\r");
-                    tbReceive.AppendText(string.Empty + "\n\r");
+                    tbReceive.AppendText("\r\n");
+                    tbReceive.AppendText(string.Empty + "\r\n");
                 }
             }
             catch (Exception ex)
@@ -1188,7 +1188,7 @@ namespace ConnectorConfig
             catch (Exception ex)
             {
                 result = false;
-                this.Cursor = Cursors.WaitCursor;
+                this.Cursor = Cursors.Default;
                 MessageBox.Show(ex.Message, "Error");
             }
             finally
@@ -1263,15 +1263,15 @@ namespace ConnectorConfig
                 if (!string.IsNullOrEmpty(response))
                 {
                     tbReceive.AppendText(response);
-                    tbReceive.AppendText("\n\r");
-                    tbReceive.AppendText(string.Empty + "\n\r");
+                    tbReceive.AppendText("\r\n");
+                    tbReceive.AppendText(string.Empty + "\r\n");
                 }
                 else
                 {
                     response = "Failed to send Certificate File Contents";
                     tbReceive.AppendText(response);
-                    tbReceive.AppendText("\n\r");
-                    tbReceive.AppendText(string.Empty + "\n\r");
+                    tbReceive.AppendText("\r\n");
+                    tbReceive.AppendText(string.Empty + "\r\n");
                 }
             }
             catch (Exception ex)

@@ -108,7 +108,7 @@ namespace ConnectorConfig
             catch (Exception ex)
             {
                 performedDownload = false;
-                Cursor = Cursors.WaitCursor;
+                Cursor = Cursors.Default;
                 MessageBox.Show($"{ex.Message}", "Error");
             }
             finally
@@ -204,15 +204,15 @@ namespace ConnectorConfig
                 if (!string.IsNullOrEmpty(resultFromDownLoadAsync))
                 {
                     tbReceive.AppendText(resultFromDownLoadAsync);
-                    tbReceive.AppendText("\n\r");
-                    tbReceive.AppendText(string.Empty + "\n\r");
+                    tbReceive.AppendText("\r\n");
+                    tbReceive.AppendText(string.Empty + "\r\n");
                 }
                 else
                 {
                     resultFromDownLoadAsync = "Failed to send JSON File Contents";
                     tbReceive.AppendText(resultFromDownLoadAsync);
-                    tbReceive.AppendText("\n\r");
-                    tbReceive.AppendText(string.Empty + "\n\r");
+                    tbReceive.AppendText("\r\n");
+                    tbReceive.AppendText(string.Empty + "\r\n");
                 }
             }
             catch (Exception ex)
@@ -623,7 +623,11 @@ namespace ConnectorConfig
             {
                 using (frmPromptForFile promtForFileName = new frmPromptForFile(displayFileContents))
                 {
-                    promtForFileName.ShowDialog();
+                    // A cancelled or closed prompt sends nothing.
+                    if (promtForFileName.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
                     fileName = promtForFileName.FileName;
                 }
 

@@ -312,8 +312,8 @@ namespace ConnectorConfig
                 linkOsHelper.UpdateReceiveLog += new LinkOsSdkHelper.Notify(UpdateReceiveLogTcpDiscovery);
                 linkOsHelper.UpdateIpAddressText += new LinkOsSdkHelper.UpdateIpAddressTextBox(AppendIpAddressTextBoxControl);
                 // SendPartialData is subscribed through the type name rather than through
-                // linkOsHelper, and frmMain_FormClosing never unsubscribes it, so this handler
-                // stays attached after the form closes.
+                // linkOsHelper; frmMain_FormClosing unsubscribes it, since the static event would
+                // otherwise keep the closed form attached.
                 LinkOsSdkHelper.SendPartialData += new LinkOsSdkHelper.Notify(UpdateReceiveLogTcpDiscovery);
                 this.AppendReceiveLog += new AppendTextToReceiveLog(UpdateReceiveLog);
                 this.AppendIpAddressTextBox += new AppendTextToIpAddressTextBox(AppendIpAddressTextBoxControl);
@@ -352,8 +352,7 @@ namespace ConnectorConfig
 
         /// <summary>
         /// Detaches the handlers that Load attached, then drops the IO objects. MainFormNotClosing
-        /// is cleared in finally so it becomes false even if one of the detach calls throws, for
-        /// example when linkOsHelper was never created because Load failed.
+        /// is cleared in finally so it becomes false even if one of the detach calls throws.
         /// </summary>
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -364,8 +363,13 @@ namespace ConnectorConfig
                 // Removing a new delegate instance works because delegate equality compares target
                 // and method, not the instance itself.
                 this.thePrinterIO.UpdateReceiveLog -= new PrinterIO.Notify(UpdateReceiveLog);
-                this.linkOsHelper.UpdateReceiveLog -= new LinkOsSdkHelper.Notify(UpdateReceiveLogTcpDiscovery);
-                this.linkOsHelper.UpdateIpAddressText -= new LinkOsSdkHelper.UpdateIpAddressTextBox(AppendIpAddressTextBoxControl);
+                // linkOsHelper is null when Load failed before the factory returned it.
+                if (this.linkOsHelper != null)
+                {
+                    this.linkOsHelper.UpdateReceiveLog -= new LinkOsSdkHelper.Notify(UpdateReceiveLogTcpDiscovery);
+                    this.linkOsHelper.UpdateIpAddressText -= new LinkOsSdkHelper.UpdateIpAddressTextBox(AppendIpAddressTextBoxControl);
+                }
+                LinkOsSdkHelper.SendPartialData -= new LinkOsSdkHelper.Notify(UpdateReceiveLogTcpDiscovery);
                 this.AppendReceiveLog -= new AppendTextToReceiveLog(UpdateReceiveLog);
                 this.AppendIpAddressTextBox -= new AppendTextToIpAddressTextBox(AppendIpAddressTextBoxControl);
                 this.AppendReceiveLogTcpDiscovery -= new AppendTextToReceiveLog(UpdateReceiveLogTcpDiscovery);
@@ -721,15 +725,11 @@ namespace ConnectorConfig
             }
         }
 
-        /// <summary>
-        /// This sends SetLanguageToZpl, the same command as the ZPL menu item, and not a separate
-        /// command.
-        /// </summary>
         private void cPCLToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             try
             {
-                ProcessSendCommandToPrinterAsync(PrinterConfiguration.SetLanguageToZpl);
+                ProcessSendCommandToPrinterAsync(PrinterConfiguration.SetLanguageToCpcl);
             }
             catch (Exception ex)
             {

@@ -108,8 +108,8 @@ namespace ConnectorConfig.Tests
                     Assert.True(dialog.Visible && dialog.DialogResult == DialogResult.None, "the dialog closed");
                     Assert.Equal(string.Empty, Ui.Find<TextBox>(form, "tbTransmit").Text);
                 });
-                // The caller still sends its command once the dialog is closed; let that finish.
-                Ui.PumpUntil(() => Ui.Find<TextBox>(form, "tbReceive").Text.Contains("Completed"));
+                // The dialog closed without OK, so its caller sends nothing either.
+                Assert.Equal(string.Empty, Ui.Find<TextBox>(form, "tbTransmit").Text);
             });
         }
 

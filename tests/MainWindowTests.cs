@@ -97,6 +97,9 @@ namespace ConnectorConfig.Tests
                 string reply = Ui.Click(form, "uniqueIDToolStripMenuItem1");
                 Assert.Contains(Serial, reply);
                 Assert.Equal(PrinterConfiguration.GetPrinterUniqueID, Ui.Find<TextBox>(form, "tbTransmit").Text);
+
+                Ui.Click(form, "cPCLToolStripMenuItem1");
+                Assert.Equal("cpcl", Printer.Get("device.languages"));
             });
         }
 
