@@ -907,7 +907,7 @@ namespace ConnectorConfig
                 // The subnet comes from the local UDP route. Discovery results arrive
                 // asynchronously, so the button and cursor are not restored in this method.
                 string subnet = Utility.GetCurrentSubnetViaUDP();
-                LinkOsSdkHelper.DiscoverPrinters(4, null, 0, subnet);
+                LinkOsSdkHelper.DiscoverPrinters(LinkOsSdkHelper.SubnetSearch, null, 0, subnet);
             }
             catch (Exception exc)
             {
