@@ -943,8 +943,8 @@ namespace ConnectorConfig
                 //  CHECK FOR VALID CONNECTION PARAMETERS
                 string PrinterAddress = string.Empty;
                 string PortNo = string.Empty;
-                bool bHasValidUsbConfiguration = false;
-                GetConnectionParameters(out PrinterAddress, out PortNo, out bHasValidUsbConfiguration);
+                bool bIsUsbConn = false;
+                GetConnectionParameters(out PrinterAddress, out PortNo, out bIsUsbConn);
 
                 string message = string.Empty;
                 // Invalid address, port or USB selection stops the send before any control is
@@ -983,7 +983,7 @@ namespace ConnectorConfig
                     tbReceive.AppendText(string.Empty + Environment.NewLine);
                     // USB log reads wait 3000 ms, while the AllCV, AllConfig and AllValues reads
                     // below wait 5000 ms.
-                    if (bHasValidUsbConfiguration)
+                    if (bIsUsbConn)
                         SendCommandToUsbPrinterAsync(PrinterAddress, Command, 3000); //    THIS FUNCTION SENDS ASYNC RESPONSE
                     else
                     {
@@ -999,7 +999,7 @@ namespace ConnectorConfig
                     tbReceive.AppendText(Environment.NewLine);
                     tbReceive.AppendText(Environment.NewLine);
                     tbReceive.AppendText(string.Empty + Environment.NewLine);
-                    if (bHasValidUsbConfiguration)
+                    if (bIsUsbConn)
                         SendAllCvAllConfigAllValuesCommandToUsbPrinterAsync(PrinterAddress, Command, 5000); //    THIS FUNCTION SENDS ASYNC RESPONSE
                     else
                     {
@@ -1013,7 +1013,7 @@ namespace ConnectorConfig
                     tbReceive.AppendText(Environment.NewLine);
                     tbReceive.AppendText(Environment.NewLine);
                     tbReceive.AppendText(string.Empty + Environment.NewLine);
-                    if (bHasValidUsbConfiguration)
+                    if (bIsUsbConn)
                         SendAllCvAllConfigAllValuesCommandToUsbPrinterAsync(PrinterAddress, Command, 5000);   //  THIS FUNCTION SENDS ASYNC RESPONSE
                     else
                     {
@@ -1027,7 +1027,7 @@ namespace ConnectorConfig
                     tbReceive.AppendText(Environment.NewLine);
                     tbReceive.AppendText(Environment.NewLine);
                     tbReceive.AppendText(string.Empty + Environment.NewLine);
-                    if (bHasValidUsbConfiguration)
+                    if (bIsUsbConn)
                         SendAllCvAllConfigAllValuesCommandToUsbPrinterAsync(PrinterAddress, Command, 5000); //   THIS FUNCTION SENDS ASYNC RESPONSE
                     else
                     {
@@ -1045,7 +1045,7 @@ namespace ConnectorConfig
                     if ((Command.Contains(PrinterConfiguration.GetPrinterFileDirectory)) || (Command.Contains(PrinterConfiguration.GetHostDirectoryListR)))
                         iUsbDelay = 5000; //  5 SECONDS
                     else iUsbDelay = 0; //  USB DEFAULT READ TIMEOUT
-                    if (bHasValidUsbConfiguration)
+                    if (bIsUsbConn)
                     {
                         //  validate default read timeout
                         if (iUsbDelay == 0)

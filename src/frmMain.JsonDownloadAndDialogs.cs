@@ -34,14 +34,14 @@ namespace ConnectorConfig
                 tbReceive.Refresh();
                 Application.DoEvents();
                 string ipAddress = string.Empty;
-                string nPorts = string.Empty;
+                string n_port = string.Empty;
                 bool isUsbConn = false;
-                GetConnectionParameters(out ipAddress, out nPorts, out isUsbConn);
+                GetConnectionParameters(out ipAddress, out n_port, out isUsbConn);
                 string errorMsg = string.Empty;
 
                 // The connection check comes before the file check, so with both wrong only the
                 // connection error is shown.
-                if (!ValidConnectionParameters(ipAddress, nPorts, IsUsbConn(), out errorMsg))
+                if (!ValidConnectionParameters(ipAddress, n_port, IsUsbConn(), out errorMsg))
                 {
                     MessageBox.Show(errorMsg, "ERROR");
                     return performedDownload;
@@ -84,7 +84,7 @@ namespace ConnectorConfig
 
                 args[0] = jsonFileContentsAsString;
                 args[1] = ipAddress;
-                args[2] = nPorts;
+                args[2] = n_port;
                 // The USB flag from GetConnectionParameters selects the DoWork handler; both
                 // handlers report through the same completion handler.
                 if (isUsbConn)
@@ -136,12 +136,11 @@ namespace ConnectorConfig
             {
                 object[] args = (object[])e.Argument;
                 string jSonFileContentsAsString = args[0].ToString();
-                string ipAddress = args[1].ToString();
+                string printerSN = args[1].ToString();
                 // Convert.ToInt32 throws FormatException for non-numeric text; the catch below
                 // handles it like any other send failure.
                 int nport = Convert.ToInt32(args[2].ToString());
-                string response = LinkOsSdkHelper.SendCommandToUsbPrinter(ipAddress, jSonFileContentsAsString, 10000, true);
-                e.Result = response;
+                e.Result = LinkOsSdkHelper.SendCommandToUsbPrinter(printerSN, jSonFileContentsAsString, 10000, true);
             }
             catch (Exception ex)
             {
@@ -175,8 +174,7 @@ namespace ConnectorConfig
                 int nport = Convert.ToInt32(args[2].ToString());
                 // Get a connection to the printer
                 PrinterIO printer = new PrinterIO();
-                string response = printer.PerformJsonFileDownload(jSonFileContents, ipAddress, nport);
-                e.Result = response;
+                e.Result = printer.PerformJsonFileDownload(jSonFileContents, ipAddress, nport);
             }
             catch (Exception ex)
             {

@@ -48,7 +48,7 @@ namespace ConnectorConfig
 		{
 			// Starts empty so the variable has a value on the classic path, where it is never
 			// assigned or sent.
-			string empty = string.Empty;
+			string command = string.Empty;
 			try
 			{
 				if (tbPort.Text.Equals("9200"))
@@ -56,8 +56,8 @@ namespace ConnectorConfig
 					// The clear command comes first and the reset second in one string, so the
 					// printer applies the clear before it restarts. Reversing them would reset
 					// first and leave the clear for afterwards.
-					empty = PrinterConfiguration.ClearConn1LocationJson + PrinterConfiguration.ResetPrinterJson;
-					ProcessSendCommandToPrinterAsync(empty);
+					command = PrinterConfiguration.ClearConn1LocationJson + PrinterConfiguration.ResetPrinterJson;
+					ProcessSendCommandToPrinterAsync(command);
 				}
 				else
 				{
@@ -80,14 +80,14 @@ namespace ConnectorConfig
 		/// </summary>
 		private void removeConn2StringToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			string text = string.Empty;
+			string command = string.Empty;
 			try
 			{
 				if (tbPort.Text.Equals("9200"))
 				{
 					// The order is clear then reset, matching the first location's handler.
-					text = PrinterConfiguration.ClearConn2LocationJson + PrinterConfiguration.ResetPrinterJson;
-					ProcessSendCommandToPrinterAsync(text);
+					command = PrinterConfiguration.ClearConn2LocationJson + PrinterConfiguration.ResetPrinterJson;
+					ProcessSendCommandToPrinterAsync(command);
 				}
 				else
 				{

@@ -877,8 +877,7 @@ namespace ConnectorConfig
                 // A non-numeric port throws here, and the catch handles it.
                 int portNo = Convert.ToInt32(args[2].ToString());
                 PrinterIO pio = new PrinterIO();
-                string response = pio.PerformFirmwareDownload(fwFile, printerIp, portNo);
-                e.Result = response;
+                e.Result = pio.PerformFirmwareDownload(fwFile, printerIp, portNo);
             }
             catch (Exception ex)
             { 
@@ -899,12 +898,11 @@ namespace ConnectorConfig
             {
                 object[] args = (object[])e.Argument;
                 string fwFile = args[0].ToString();
-                string printerIp = args[1].ToString(); // SN for Printer
+                string printerSN = args[1].ToString(); // SN for Printer
                 int portNo = Convert.ToInt32(args[2].ToString());
                 
                 // For USB only the file and serial number are used. The parsed port is not used.
-                string response = LinkOsSdkHelper.DownloadFirmwareToUsbPrinter(fwFile, printerIp); // Response can be found in returned string
-                e.Result = response;
+                e.Result = LinkOsSdkHelper.DownloadFirmwareToUsbPrinter(fwFile, printerSN); // Response can be found in returned string
             }
             catch (Exception ex)
             {
@@ -1045,11 +1043,10 @@ namespace ConnectorConfig
             {
                 object[] args = (object[])e.Argument;
                 string wmlFile = args[0].ToString();
-                string printerIp = args[1].ToString();// SN for printer
+                string printerSN = args[1].ToString();// SN for printer
                 int portNo = Convert.ToInt32(args[2].ToString());
 
-                string response = LinkOsSdkHelper.StoreFileToUsbPrinter(args[3].ToString(), wmlFile, printerIp);
-                e.Result = response;
+                e.Result = LinkOsSdkHelper.StoreFileToUsbPrinter(args[3].ToString(), wmlFile, printerSN);
             }
             catch (Exception ex)
             {
@@ -1070,12 +1067,11 @@ namespace ConnectorConfig
             try
             {
                 object[] args = (object[])e.Argument;
-                string fwFile = args[0].ToString();
+                string wmlFile = args[0].ToString();
                 string printerIp = args[1].ToString();
                 int portNo = Convert.ToInt32(args[2].ToString());
                 PrinterIO pio = new PrinterIO();
-                string response = pio.PerformWmlFileDownload(fwFile, printerIp, portNo);
-                e.Result = response;
+                e.Result = pio.PerformWmlFileDownload(wmlFile, printerIp, portNo);
             }
             catch (Exception ex)
             {
@@ -1207,12 +1203,10 @@ namespace ConnectorConfig
             {
                 object[] args = (object[])e.Argument;
                 string certFile = args[0].ToString();
-                string printerIp = args[1].ToString();                
+                string printerSN = args[1].ToString();                
                 int portNo = Convert.ToInt32(args[2].ToString());
 
-                string response = LinkOsSdkHelper.StoreFileToUsbPrinter(args[3].ToString(), certFile, printerIp);
-
-                e.Result = response;
+                e.Result = LinkOsSdkHelper.StoreFileToUsbPrinter(args[3].ToString(), certFile, printerSN);
             }
             catch (Exception ex)
             {
@@ -1233,12 +1227,11 @@ namespace ConnectorConfig
             try
             {
                 object[] args = (object[])e.Argument;
-                string fwFile = args[0].ToString();
+                string certFile = args[0].ToString();
                 string printerIp = args[1].ToString(); // Printer IP
                 int portNo = Convert.ToInt32(args[2].ToString());
                 PrinterIO pio = new PrinterIO();
-                string response = pio.PerformCertificateFileDownload(fwFile, printerIp, portNo);
-                e.Result = response;
+                e.Result = pio.PerformCertificateFileDownload(certFile, printerIp, portNo);
             }
             catch (Exception ex)
             {

@@ -297,8 +297,8 @@ namespace ConnectorConfig
                 titlebar = new StringBuilder(Application.ProductName);
                 titlebar.Append(version);
                 this.Text = titlebar.ToString();
-                ToolTip enablePrinterLoggingToolTip = new ToolTip();
-                enablePrinterLoggingToolTip.SetToolTip(this.btnClearWeblinkLog, "Clears Printer's Weblink Logs");
+                ToolTip clearWeblinkLogToolTip = new ToolTip();
+                clearWeblinkLogToolTip.SetToolTip(this.btnClearWeblinkLog, "Clears Printer's Weblink Logs");
 
                 //instantiate setIdleCursor delegate and assign it to the setIdleCursorDelegate method
                 this.setIdleCursor += new SetIdleCursor(SetIdleCursorDelegate);
@@ -396,11 +396,11 @@ namespace ConnectorConfig
             try
             {
                 int width = Convert.ToInt32((this.Size.Width * .97));
-                int currentClientHeight = this.Size.Height;
+                int currentHeight = this.Size.Height;
                 int screenHeight = Screen.PrimaryScreen.WorkingArea.Height;
                 // The height compares the outer Size.Height, not the client height, against the
-                // working-area height, despite the variable name.
-                int height = (currentClientHeight < screenHeight) ? Convert.ToInt32((screenHeight * .91)) : currentClientHeight;
+                // working-area height.
+                int height = (currentHeight < screenHeight) ? Convert.ToInt32((screenHeight * .91)) : currentHeight;
 
                 if (width > 963)
                 {
