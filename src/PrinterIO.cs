@@ -274,7 +274,6 @@ namespace ConnectorConfig
         public void SendCommandToPrinterAsync(string ipAddr, int portNo, string data)
         {
             byte[] sendData = null;
-            string result = string.Empty;
 
             try
             {
@@ -317,7 +316,6 @@ namespace ConnectorConfig
         public void SendCommandToPrinterAsync_AllCV_AllConfig_AllValue(string ipAddr, int portNo, string data)
         {
             byte[] sendData = null;
-            string result = string.Empty;
 
             try
             {
@@ -564,8 +562,7 @@ namespace ConnectorConfig
         /// </summary>
         public string PerformJsonFileDownload(string jSonFile, string ipAddr, int portNo)
         {
-            string result = SendCommandToPrinter(ipAddr, portNo, jSonFile);
-            return result;
+            return SendCommandToPrinter(ipAddr, portNo, jSonFile);
         }
 
         /// <summary>

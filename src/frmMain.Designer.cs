@@ -1,14 +1,4 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.IO;
-using System.IO.Compression;
-using System.Net.NetworkInformation;
-using System.Security.Cryptography;
 using System.Windows.Forms;
-using Zebra.Sdk.Comm;
-using Zebra.Sdk.Printer;
-using Zebra.Sdk.Printer.Discovery;
 
 namespace ConnectorConfig
 {

@@ -19,7 +19,6 @@ namespace ConnectorConfig
         /// </summary>
         private bool ProcessPerformJsonFileDownload(string jSonFile)
         {
-            string errorMessage = string.Empty;
             bool performedDownload = false;
             object[] args = null;
             List<string> jsonFileContents = null;

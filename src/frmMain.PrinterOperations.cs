@@ -375,7 +375,6 @@ namespace ConnectorConfig
         /// </summary>
         private string LocateFirmwareFile(string portNo)
         {
-            string filename = string.Empty;
             try
             {
                 string filter = (Convert.ToInt32(portNo) ==
@@ -395,7 +394,6 @@ namespace ConnectorConfig
 
         private string LocateWmlFile()
         {
-            string filename = string.Empty;
             try
             {
                 WmlFileNamePath = string.Empty;
@@ -411,7 +409,6 @@ namespace ConnectorConfig
 
         private string LocateCertFile()
         {
-            string filename = string.Empty;
             try
             {
                 CertFileNamePath = string.Empty;
@@ -427,7 +424,6 @@ namespace ConnectorConfig
 
         private string LocateJsonFile()
         {
-            string filename = string.Empty;
             try
             {
                 JSONFileNamePath = string.Empty;
@@ -710,7 +706,6 @@ namespace ConnectorConfig
         /// </summary>
         private bool ProcessPerformGetLogEntries(string cmd)
         {
-            string response = string.Empty;
             bool result = false;
             try
             {
@@ -789,7 +784,6 @@ namespace ConnectorConfig
         /// </summary>
         private bool ProcessPerformFirmwareDownload(string firmwareFile)
         {
-            string response = string.Empty;
             bool result = false;
             object[] paramsArray = null;
             try
@@ -965,7 +959,6 @@ namespace ConnectorConfig
         /// </summary>
         private bool ProcessPerformWmlFileDownload(string wmlFile)
         {
-            string response = string.Empty;
             bool result = false;
             object[] paramsArray = null;
             try
@@ -1128,7 +1121,6 @@ namespace ConnectorConfig
         /// </summary>
         private bool ProcessPerformCertFileDownload(string certFile)
         {
-            string response = string.Empty;
             bool result = false;
             object[] paramsArray = null;
             try

@@ -438,8 +438,8 @@ namespace ConnectorConfig
                 int screenHeight = this.ClientSize.Height;
                 int viewportScreenHeight = Screen.PrimaryScreen.WorkingArea.Height;
 
-                var centeredScreen = new System.Drawing.Point(Convert.ToInt32((viewportScreenWidth - screenWidth) / 2),
-                                                    Convert.ToInt32((viewportScreenHeight - screenHeight) / 2));
+                var centeredScreen = new System.Drawing.Point((viewportScreenWidth - screenWidth) / 2,
+                                                    (viewportScreenHeight - screenHeight) / 2);
                 this.Location = centeredScreen;
             }
             catch (Exception ex)

@@ -223,8 +223,6 @@ namespace SocketClassNS
                 _socket.ReceiveBufferSize = buf.Length;
                 _socket.ReceiveTimeout = 500;
 
-                int size2 = buf.Length;
-
                 bufList = new List<byte[]>();
 
                 // The loop ends once at least 10000 bytes have arrived in total or after 10 empty
@@ -234,7 +232,7 @@ namespace SocketClassNS
                 {
                     try
                     {
-                        rLeng = _socket.Receive(buf, 0, size2, SocketFlags.None);
+                        rLeng = _socket.Receive(buf, 0, len, SocketFlags.None);
                         if (rLeng > 0)
                         {
                             size = rLeng;
@@ -298,8 +296,6 @@ namespace SocketClassNS
                 _socket.ReceiveBufferSize = buf.Length;
                 _socket.ReceiveTimeout = 500;
 
-                int size2 = buf.Length;
-
                 bufList = new List<byte[]>();
 
                 // Same stop rule as ResponseAsync: 10000 bytes in total or 10 empty or failed
@@ -308,7 +304,7 @@ namespace SocketClassNS
                 {
                     try
                     {
-                        rLeng = _socket.Receive(buf, 0, size2, SocketFlags.None);
+                        rLeng = _socket.Receive(buf, 0, len, SocketFlags.None);
                         if (rLeng > 0)
                         {
                             idx += rLeng;
