@@ -653,7 +653,7 @@ namespace ConnectorConfig
         private const string GET_RTC_TIMEZONE = "! U1 getvar \"rtc.timezone\"\r\n";
         private const string GET_RTC_TIMEZONE_JSON = "{}{\"rtc.timezone\" : null}";
         /// <summary>
-        /// The RTC set prefixes have no trailing space. The RtcDateToUs* suffixes below start with
+        /// The RTC set prefixes have no trailing space. The RtcTimeZoneToUs* suffixes below start with
         /// a space so they can be appended directly.
         /// </summary>
         private const string SET_RTC_DATE = "! U1 setvar \"rtc.date\"";
@@ -1345,7 +1345,7 @@ namespace ConnectorConfig
 
         public static string RestoreFactorySettings => RESTORE_FACTORY_SETTINGS;
 
-        public static string SaveFactorySettings => SAVE_PRINTER_SETTINGS;
+        public static string SavePrinterSettings => SAVE_PRINTER_SETTINGS;
 
         public static string SetPrinterPassword => SET_PRINTER_PASSWORD;
 
@@ -1393,27 +1393,27 @@ namespace ConnectorConfig
 
         public static string SetRtcTimeZoneJson => SET_RTC_TIMEZONE_JSON;
 
-        public static string SetRtcDateToUsEastern => SET_RTC_US_EASTERN_TIMEZONE;
+        public static string SetRtcTimeZoneToUsEastern => SET_RTC_US_EASTERN_TIMEZONE;
 
-        public static string SetRtcDateToUsCentral => SET_RTC_US_CENTRAL_TIMEZONE;
+        public static string SetRtcTimeZoneToUsCentral => SET_RTC_US_CENTRAL_TIMEZONE;
 
-        public static string SetRtcDateToUsMountain => SET_RTC_US_MOUNTAIN_TIMEZONE;
+        public static string SetRtcTimeZoneToUsMountain => SET_RTC_US_MOUNTAIN_TIMEZONE;
 
-        public static string SetRtcDateToUsPacific => SET_RTC_US_PACIFIC_TIMEZONE;
+        public static string SetRtcTimeZoneToUsPacific => SET_RTC_US_PACIFIC_TIMEZONE;
 
-        public static string SetRtcDateToUsAlaska => SET_RTC_US_ALASKA_TIMEZONE;
-        public static string SetRtcDateToUsHawaii => SET_RTC_US_HAWAII_TIMEZONE;
-        public static string RtcDateToUsEastern => RTC_US_EASTERN_TIMEZONE;
+        public static string SetRtcTimeZoneToUsAlaska => SET_RTC_US_ALASKA_TIMEZONE;
+        public static string SetRtcTimeZoneToUsHawaii => SET_RTC_US_HAWAII_TIMEZONE;
+        public static string RtcTimeZoneToUsEastern => RTC_US_EASTERN_TIMEZONE;
 
-        public static string RtcDateToUsCentral => RTC_US_CENTRAL_TIMEZONE;
+        public static string RtcTimeZoneToUsCentral => RTC_US_CENTRAL_TIMEZONE;
 
-        public static string RtcDateToUsMountain => RTC_US_MOUNTAIN_TIMEZONE;
+        public static string RtcTimeZoneToUsMountain => RTC_US_MOUNTAIN_TIMEZONE;
 
-        public static string RtcDateToUsPacific => RTC_US_PACIFIC_TIMEZONE;
+        public static string RtcTimeZoneToUsPacific => RTC_US_PACIFIC_TIMEZONE;
 
-        public static string RtcDateToUsAlaska => RTC_US_ALASKA_TIMEZONE;
+        public static string RtcTimeZoneToUsAlaska => RTC_US_ALASKA_TIMEZONE;
 
-        public static string RtcDateToUsHawaii => RTC_US_HAWAII_TIMEZONE;
+        public static string RtcTimeZoneToUsHawaii => RTC_US_HAWAII_TIMEZONE;
 
         public static string GetSnmpCommunityName => GET_SNMP_COMMUNITY_NAME;
 

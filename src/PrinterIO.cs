@@ -485,7 +485,7 @@ namespace ConnectorConfig
         /// </summary>
         private string PerformWmlOrCertFileDownload(string file, string ipAddr, int portNo)
         {
-            byte[] certFile = null;
+            byte[] fileBytes = null;
             string result = string.Empty;
 
             try
@@ -496,10 +496,10 @@ namespace ConnectorConfig
                 }
                 else
                 {
-                    certFile = ProcessWmlorCertFileForDownload(file);
-                    if (certFile != null)
+                    fileBytes = ProcessWmlorCertFileForDownload(file);
+                    if (fileBytes != null)
                     {
-                        result = DownloadFile(certFile);
+                        result = DownloadFile(fileBytes);
                     }
                     else
                     {
@@ -513,7 +513,7 @@ namespace ConnectorConfig
             }
             finally
             {
-                certFile = null;
+                fileBytes = null;
                 try
                 {
                     if (_socket != null)

@@ -49,7 +49,7 @@ namespace ConnectorConfig
         {
             List<string> infoList = null;
             InfLine line = null;
-            string deviceDescriptionINF = default, mfrINF = default, modelSectionINF = default;
+            string deviceDescriptionINF = default, installSectionINF = default, hardwareIdINF = default;
 
             try
             {
@@ -67,12 +67,12 @@ namespace ConnectorConfig
                     do
                     {
                         if ((line.GetString(0, out deviceDescriptionINF) == 0) &&
-                        (line.GetString(1, out mfrINF) == 0) &&
-                        (line.GetString(2, out modelSectionINF) == 0))
+                        (line.GetString(1, out installSectionINF) == 0) &&
+                        (line.GetString(2, out hardwareIdINF) == 0))
                         {
                             //  '%ZDesigner 105SL 203DPI% =zb105sl.NT.6.0.3, USB\VID_2AE6&PID_1020;prnu7
                             infoList.Add(string.Format("{0} = {1}, {2}",
-                                deviceDescriptionINF, mfrINF, modelSectionINF));
+                                deviceDescriptionINF, installSectionINF, hardwareIdINF));
                         }
                     } while (line.FindNextLine() == 0);
 

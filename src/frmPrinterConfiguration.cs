@@ -51,7 +51,7 @@ namespace ConnectorConfig
                 return;
             }
 
-            commands.Add(PrinterConfiguration.SaveFactorySettings);
+            commands.Add(PrinterConfiguration.SavePrinterSettings);
             commands.Add(PrinterConfiguration.GetCurrentLanguage);
             commands.Add(printer.Pick(PrinterConfiguration.GetPrinterFriendlyName, PrinterConfiguration.GetPrinterFriendlyNameJson));
             DialogPrinter.ShowReply(this, tbReply, () => printer.Send(commands));

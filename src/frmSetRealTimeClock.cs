@@ -12,16 +12,16 @@ namespace ConnectorConfig
     {
         private static readonly string[] ZoneCommands =
         {
-            null, PrinterConfiguration.SetRtcDateToUsEastern, PrinterConfiguration.SetRtcDateToUsCentral,
-            PrinterConfiguration.SetRtcDateToUsMountain, PrinterConfiguration.SetRtcDateToUsPacific,
-            PrinterConfiguration.SetRtcDateToUsAlaska, PrinterConfiguration.SetRtcDateToUsHawaii
+            null, PrinterConfiguration.SetRtcTimeZoneToUsEastern, PrinterConfiguration.SetRtcTimeZoneToUsCentral,
+            PrinterConfiguration.SetRtcTimeZoneToUsMountain, PrinterConfiguration.SetRtcTimeZoneToUsPacific,
+            PrinterConfiguration.SetRtcTimeZoneToUsAlaska, PrinterConfiguration.SetRtcTimeZoneToUsHawaii
         };
 
         private static readonly string[] ZoneValues =
         {
-            null, PrinterConfiguration.RtcDateToUsEastern, PrinterConfiguration.RtcDateToUsCentral,
-            PrinterConfiguration.RtcDateToUsMountain, PrinterConfiguration.RtcDateToUsPacific,
-            PrinterConfiguration.RtcDateToUsAlaska, PrinterConfiguration.RtcDateToUsHawaii
+            null, PrinterConfiguration.RtcTimeZoneToUsEastern, PrinterConfiguration.RtcTimeZoneToUsCentral,
+            PrinterConfiguration.RtcTimeZoneToUsMountain, PrinterConfiguration.RtcTimeZoneToUsPacific,
+            PrinterConfiguration.RtcTimeZoneToUsAlaska, PrinterConfiguration.RtcTimeZoneToUsHawaii
         };
 
         private readonly DialogPrinter printer;

@@ -36,9 +36,9 @@ namespace SocketClassNS
 
                 if (IPAddress.TryParse(ipAddr, out ipAddress))
                 {
-                    IPEndPoint localEndPoint = new IPEndPoint(ipAddress, port);
-                    _socket = new Socket(localEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
-                    _socket.Connect(localEndPoint);
+                    IPEndPoint remoteEndPoint = new IPEndPoint(ipAddress, port);
+                    _socket = new Socket(remoteEndPoint.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+                    _socket.Connect(remoteEndPoint);
                 }
                 else
                 {
