@@ -165,8 +165,8 @@ namespace ConnectorConfig
             try
             {
 
-                // Creates a fresh helper for each run; its handlers receive the discovery
-                // callbacks. Subscribers must attach to this new instance, not an earlier one.
+                // The factory hands out the one shared helper; its handlers receive the discovery
+                // callbacks.
                 helper = LinkOsSdkHelperFactory.GetLinkOsSdkHelper();
 
                 //Perform Various Discovery Routines

@@ -1220,10 +1220,7 @@ namespace ConnectorConfig
 
         public static string SetWirelessToPermanentJson => SET_WIRELESS_TO_PERMANENT_JSON;
 
-        /// <summary>
-        /// Returns the same text as SET_WIRELESS_TO_DHCP_JSON, written out inline.
-        /// </summary>
-        public static string SetWirelessToDhcpJson => "{}{\"wlan.ip.protocol\" : \"dhcp\"}";
+        public static string SetWirelessToDhcpJson => SET_WIRELESS_TO_DHCP_JSON;
 
         public static string SetWirelessToAll => SET_WIRELESS_TO_ALL;
 

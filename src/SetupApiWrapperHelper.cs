@@ -7,7 +7,7 @@ namespace ConnectorConfig
     public class SetupApiWrapperHelper
     {
         /// <summary>
-        /// These constants are not referenced by the shown methods.
+        /// These constants are not referenced by this class's methods.
         /// </summary>
         private const string PATH_TO_DRIVER_FILE = @"C:\Windows\System32\DriverStore\FileRepository\zbrn.inf_amd64_7909ef3bdd4670f9\zbrn.inf";
         private const string ZEBRA_DRIVER_INF_FILE_NAME = @"zbrn.inf";
