@@ -6,11 +6,11 @@ using Xunit;
 namespace ConnectorConfig.Tests
 {
     /// <summary>
-    /// Dialog jobs 15-23, each dialog opened from its menu item on the main window as a user opens it,
+    /// The command and network dialogs, each opened from its menu item on the main window as a user opens it,
     /// across 9100, 9200 and USB.
     /// </summary>
     [Collection("printer")]
-    public class DialogTests1
+    public class CommandAndNetworkDialogTests
     {
         private static string Reply(Form dialog)
         {
@@ -116,7 +116,7 @@ namespace ConnectorConfig.Tests
         [Theory]
         [InlineData("9200", "JsonDialog")]
         [InlineData("-1", "usbname")]
-        public void JsonFileIsSentAndTheJsonReplyShownOn9200(string port, string name)
+        public void JsonFileIsSentAndTheJsonReplyShownOn9200AndUsb(string port, string name)
         {
             string path = Path.Combine(Path.GetTempPath(), "dialog-settings.json");
             File.WriteAllText(path, "{}{\"device.friendly_name\" : \"" + name + "\"}");

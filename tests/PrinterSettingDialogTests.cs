@@ -5,10 +5,10 @@ using Xunit;
 namespace ConnectorConfig.Tests
 {
     /// <summary>
-    /// Dialog jobs 24-31, each dialog opened from its menu item on the main window as a user opens it.
+    /// The printer setting dialogs, each opened from its menu item on the main window as a user opens it.
     /// </summary>
     [Collection("printer")]
-    public class DialogTests2
+    public class PrinterSettingDialogTests
     {
         /// <summary>
         /// Types the value into a single-value dialog, presses Set and returns the reply shown.
