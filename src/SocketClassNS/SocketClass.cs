@@ -29,9 +29,7 @@ namespace SocketClassNS
             {
                 // An earlier socket is closed and the field cleared first, so that a failed open
                 // leaves no earlier socket in use.
-                if (_socket != null)
-                    _socket.Close();
-                _socket = null;
+                CloseConnection();
                 IPAddress ipAddress = null;
 
                 if (IPAddress.TryParse(ipAddr, out ipAddress))
@@ -53,18 +51,14 @@ namespace SocketClassNS
             }
             catch (SocketException e)
             {
-                if (_socket != null)
-                    _socket.Close();
-                _socket = null;
+                CloseConnection();
                 // Every failure during open reaches the caller as an ArgumentException, with the
                 // field left null.
                 throw new ArgumentException("Set socket", e.Message);
             }
             catch (Exception e)
             {
-                if (_socket != null)
-                    _socket.Close();
-                _socket = null;
+                CloseConnection();
                 throw new ArgumentException("Set Socket: " + e.Message);
             }
         }
